@@ -104,7 +104,8 @@ namespace EVVOLIN.Tests
         public void Tikla(string buton)
         {
             Button b = K<Button>(buton);
-            K<TabControl>("tabControl1").SelectedTab = (TabPage)b.Parent;
+            if (K<TabControl>("tabControl1").SelectedTab != b.Parent)
+                K<TabControl>("tabControl1").SelectedTab = (TabPage)b.Parent;
             Application.DoEvents();
             b.PerformClick();
             Application.DoEvents();
