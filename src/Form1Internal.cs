@@ -575,8 +575,8 @@ namespace EVVOLIN
         {
             listBox6.Items.Clear();
             DateTime dt1, dt2;
-            dt1 = dateTimePicker5.Value;
-            dt2 = dateTimePicker6.Value;
+            dt1 = dateTimePicker6.Value;
+            dt2 = dateTimePicker7.Value;
 
             // ToString("00") on the year still prints all four digits, e.g. 2024 stays "2024".
             label133.Text = " KONTROL RAPORU(" + dt1.Day.ToString("00") + "/" + dt1.Month.ToString("00") + "/" + dt1.Year.ToString("00") +
