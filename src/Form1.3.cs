@@ -424,6 +424,7 @@ namespace EVVOLIN
         private void listeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             listBox6.Items.Clear();
+            listBox5.Items.Clear();
             DateTime tarih1=dateTimePicker6.Value;
             DateTime tarih2=dateTimePicker7.Value;
             // Setting textBox8 to "5" selects the type 5 column layout that Excel() uses for this

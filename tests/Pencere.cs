@@ -82,7 +82,12 @@ namespace EVVOLIN.Tests
         public Pencere Ac(bool giris = true)
         {
             Form.Show();
-            Application.DoEvents();
+            Form.Activate();
+            for (int i = 0; i < 100 && System.Windows.Forms.Form.ActiveForm != Form; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
             if (giris)
                 Giris("admin", "1234");
             return this;

@@ -176,5 +176,59 @@ namespace EVVOLIN.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Yazdir_menusu_yalniz_dolu_raporda_acilir_rapor_menusu_acilir()
+        {
+            using (Pencere p = Veri())
+            {
+                Button b5 = p.K<Button>("button5");
+                p.K<TabControl>("tabControl1").SelectedTab = (TabPage)b5.Parent;
+                Pencere.Olay(b5, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Equal("YAZDIRILACAK BİLGİ YOK ...", p.Durum);
+                p.K<DateTimePicker>("dateTimePicker7").Value = new DateTime(2026, 11, 30);
+                p.Tikla("button73");
+                p.K<ToolStripStatusLabel>("toolStripStatusLabel1").Text = "";
+                Pencere.Olay(b5, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Equal("YAZDIRILACAK BİLGİ YOK ...", p.Durum);
+                Assert.False(p.K<ContextMenuStrip>("contextMenuStrip2").Visible);
+
+                p.K<DateTimePicker>("dateTimePicker7").Value = new DateTime(2026, 12, 2);
+                p.Tikla("button73");
+                Pencere.Olay(b5, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.True(p.K<ContextMenuStrip>("contextMenuStrip2").Visible);
+                Pencere.Olay(p.K<Button>("button6"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.True(p.K<ContextMenuStrip>("contextMenuStrip3").Visible);
+            }
+        }
+
+        static string[] Sayfa(Pencere p, int n)
+        {
+            return File.ReadAllLines(p.Klasor + "Kitap" + n + ".tsv").Select(l => string.Join("|", l.Split('\t').Select(c => c.Trim()))).ToArray();
+        }
+
+        [Fact]
+        public void Excel_raporun_sutunlarini_sayfaya_yazar()
+        {
+            using (Pencere p = Veri())
+            {
+                p.Menu("kartListesi");
+                p.Menu("excel");
+                Assert.Equal(new[] { "AD-SOYAD|KART|SİCİL|BÖLÜM|SAAT ÜCRET", "Ali Veli|00102|11|MUHASEBE|30", "Ayşe Kaya|00101|10|ÜRETİM|30", "====================|=============|==========||" }, Sayfa(p, 1));
+
+                p.Menu("liste");
+                p.K<DataGridView>("dataGridView12")[0, 1].Value = true;
+                p.Menu("liste");
+                p.Menu("excel");
+                Assert.Equal(new[] { "AD||KART|SİCİL|BÖLÜM|TARİH1|TARİH2", "Ayşe|Kaya|00101|10|ÜRETİM|01/05/2026|12/31/2027" }, Sayfa(p, 2));
+
+                p.Menu("hareketRaporu");
+                p.Menu("excel");
+                Assert.Equal("12/01/2026 12:00:00|Ali Veli|MUHASEBE|00102|T2R1", Sayfa(p, 3)[1]);
+                p.Menu("kontrolRaporu");
+                p.Menu("excel");
+                Assert.Equal(new[] { "AD-SOYAD|KART|BÖLÜM|TARİH|GİRİS|ÇIKIŞ|SÜRE", "Ayşe Kaya|00101|ÜRETİM|12/01/2026|08:15|17:45|09:30:00" }, Sayfa(p, 4));
+            }
+        }
     }
 }
