@@ -224,7 +224,7 @@ namespace EVVOLIN.Tests
 
                 p.Menu("hareketRaporu");
                 p.Menu("excel");
-                Assert.Equal("12/01/2026 12:00:00|Ali Veli|MUHASEBE|00102|T2R1", Sayfa(p, 3)[1]);
+                Assert.Equal(new[] { "12/01/2026 08:15:00|Ayşe Kaya|ÜRETİM|00101|T1R1", "12/01/2026 17:45:00|Ayşe Kaya|ÜRETİM|00101|T1R2" }, Sayfa(p, 3).Skip(1).Take(2));
                 p.Menu("kontrolRaporu");
                 p.Menu("excel");
                 Assert.Equal(new[] { "AD-SOYAD|KART|BÖLÜM|TARİH|GİRİS|ÇIKIŞ|SÜRE", "Ayşe Kaya|00101|ÜRETİM|12/01/2026|08:15|17:45|09:30:00" }, Sayfa(p, 4));
