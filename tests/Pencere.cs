@@ -37,9 +37,10 @@ namespace EVVOLIN.Tests
             zamanlayici.Interval = 50;
             zamanlayici.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    Mesajlar.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    FieldInfo metin = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Mesajlar.Add(metin == null ? f.Text : (string)metin.GetValue(f));
                     f.DialogResult = Cevap;
                 }
             };

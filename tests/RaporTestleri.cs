@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
+using System.Drawing.Printing;
 using System.IO;
+using System.Threading;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -228,6 +231,49 @@ namespace EVVOLIN.Tests
                 p.Menu("kontrolRaporu");
                 p.Menu("excel");
                 Assert.Equal(new[] { "AD-SOYAD|KART|BÖLÜM|TARİH|GİRİS|ÇIKIŞ|SÜRE", "Ayşe Kaya|00101|ÜRETİM|12/01/2026|08:15|17:45|09:30:00" }, Sayfa(p, 4));
+            }
+        }
+
+        static string Calistir(string komut, string argumanlar)
+        {
+            Process p = Process.Start(new ProcessStartInfo(komut, argumanlar) { UseShellExecute = false, RedirectStandardOutput = true });
+            return p.StandardOutput.ReadToEnd();
+        }
+
+        [Fact]
+        public void On_izleme_sayfa_ayarlari_ve_pdf_yazicisina_baski()
+        {
+            using (Pencere p = Veri())
+            {
+                for (int i = 0; i < 90; i++)
+                    Hareket(p, 101, "Ayşe", "Kaya", "ÜRETİM", 30, 1, "2026-12-01 09:" + (i % 60).ToString("00"), 2, 1);
+                p.Menu("hareketRaporu");
+                p.Menu("ön");
+                PrintDocument belge = Application.OpenForms.OfType<PrintPreviewDialog>().Single().Document;
+                PreviewPrintController onizleme = new PreviewPrintController();
+                belge.PrintController = onizleme;
+                belge.Print();
+                Assert.Equal(2, onizleme.GetPreviewPageInfo().Length);
+
+                p.Menu("aYARLAR");
+                string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+                Directory.CreateDirectory(pdf);
+                string[] onceki = Directory.GetFiles(pdf);
+                p.Menu("yazdır");
+                Assert.Equal(new[] { "Page Setup", "Print" }, p.Mesajlar);
+                string yeni = null;
+                for (int i = 0; i < 300 && yeni == null; i++)
+                {
+                    Thread.Sleep(100);
+                    yeni = Directory.GetFiles(pdf).Except(onceki).FirstOrDefault(f => new FileInfo(f).Length > 0);
+                }
+                Thread.Sleep(500);
+                string metin = Calistir("pdftotext", "-layout \"" + yeni + "\" -");
+                Assert.Contains("Pages:           2", Calistir("pdfinfo", "\"" + yeni + "\""));
+                Assert.Contains("HAREKET RAPORU(01/12/2026 00:00 - 01/12/2026 23:59)", metin);
+                Assert.Contains("AD-SOYAD", metin);
+                Assert.Contains("12/01/2026 10:00:00", metin);
+                Assert.Contains("Toplam Geçiş sayısı= 95", metin);
             }
         }
     }
