@@ -31,7 +31,6 @@ namespace EVVOLIN
             this.textBox2 = new System.Windows.Forms.TextBox();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.TabPage3 = new System.Windows.Forms.TabPage();
-            this.tabPage1 = new System.Windows.Forms.TabPage();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.tabPage5 = new System.Windows.Forms.TabPage();
@@ -175,7 +174,6 @@ namespace EVVOLIN
             this.panel1.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.TabPage3.SuspendLayout();
-            this.tabPage1.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.tabPage4.SuspendLayout();
             this.tabPage5.SuspendLayout();
@@ -279,22 +277,16 @@ namespace EVVOLIN
             this.TabPage3.Controls.Add(this.button8);
             this.TabPage3.Controls.Add(this.button52);
             this.TabPage3.Controls.Add(this.button51);
+            this.TabPage3.Controls.Add(this.dataGridView3);
+            this.TabPage3.Controls.Add(this.button2);
+            this.TabPage3.Controls.Add(this.button10);
+            this.TabPage3.Controls.Add(this.label15);
+            this.TabPage3.Controls.Add(this.listBox4);
+            this.TabPage3.Controls.Add(this.label16);
+            this.TabPage3.Controls.Add(this.listBox7);
             this.TabPage3.Name = "TabPage3";
-            this.TabPage3.Text = "KARTLAR";
+            this.TabPage3.Text = "KARTLAR / TERMİNALLER";
             this.TabPage3.UseVisualStyleBackColor = true;
-            // 
-            // tabPage1
-            // 
-            this.tabPage1.Controls.Add(this.dataGridView3);
-            this.tabPage1.Controls.Add(this.button2);
-            this.tabPage1.Controls.Add(this.button10);
-            this.tabPage1.Controls.Add(this.label15);
-            this.tabPage1.Controls.Add(this.listBox4);
-            this.tabPage1.Controls.Add(this.label16);
-            this.tabPage1.Controls.Add(this.listBox7);
-            this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Text = "TERMİNALLER";
-            this.tabPage1.UseVisualStyleBackColor = true;
             // 
             // tabPage2
             // 
@@ -688,9 +680,9 @@ namespace EVVOLIN
             // 
             // dataGridView3
             // 
-            this.dataGridView3.Location = new System.Drawing.Point(10, 10);
+            this.dataGridView3.Location = new System.Drawing.Point(10, 330);
             this.dataGridView3.Name = "dataGridView3";
-            this.dataGridView3.Size = new System.Drawing.Size(520, 300);
+            this.dataGridView3.Size = new System.Drawing.Size(520, 260);
             this.dataGridView3.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Column5,
             this.Column6,
@@ -703,7 +695,7 @@ namespace EVVOLIN
             // 
             // button2
             // 
-            this.button2.Location = new System.Drawing.Point(10, 320);
+            this.button2.Location = new System.Drawing.Point(10, 600);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(140, 30);
             this.button2.Text = "READERLAR";
@@ -712,7 +704,7 @@ namespace EVVOLIN
             // 
             // button10
             // 
-            this.button10.Location = new System.Drawing.Point(160, 320);
+            this.button10.Location = new System.Drawing.Point(160, 600);
             this.button10.Name = "button10";
             this.button10.Size = new System.Drawing.Size(190, 30);
             this.button10.Text = "TÜM KARTLARI YÜKLE";
@@ -721,7 +713,7 @@ namespace EVVOLIN
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(550, 0);
+            this.label15.Location = new System.Drawing.Point(550, 312);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(66, 17);
             this.label15.Text = "KARTLAR";
@@ -729,14 +721,14 @@ namespace EVVOLIN
             // 
             // listBox4
             // 
-            this.listBox4.Location = new System.Drawing.Point(550, 18);
+            this.listBox4.Location = new System.Drawing.Point(550, 330);
             this.listBox4.Name = "listBox4";
-            this.listBox4.Size = new System.Drawing.Size(180, 292);
+            this.listBox4.Size = new System.Drawing.Size(180, 260);
             this.listBox4.HorizontalScrollbar = true;
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(750, 0);
+            this.label16.Location = new System.Drawing.Point(750, 312);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(50, 17);
             this.label16.Text = "SONUÇ";
@@ -744,9 +736,9 @@ namespace EVVOLIN
             // 
             // listBox7
             // 
-            this.listBox7.Location = new System.Drawing.Point(750, 18);
+            this.listBox7.Location = new System.Drawing.Point(750, 330);
             this.listBox7.Name = "listBox7";
-            this.listBox7.Size = new System.Drawing.Size(400, 292);
+            this.listBox7.Size = new System.Drawing.Size(400, 260);
             this.listBox7.HorizontalScrollbar = true;
             // 
             // Column9
@@ -1298,7 +1290,6 @@ namespace EVVOLIN
             // tabControl1
             // 
             this.tabControl1.Controls.Add(this.TabPage3);
-            this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Controls.Add(this.tabPage4);
             this.tabControl1.Controls.Add(this.tabPage5);
@@ -1445,8 +1436,6 @@ namespace EVVOLIN
             this.tabPage4.PerformLayout();
             this.tabPage2.ResumeLayout(false);
             this.tabPage2.PerformLayout();
-            this.tabPage1.ResumeLayout(false);
-            this.tabPage1.PerformLayout();
             this.TabPage3.ResumeLayout(false);
             this.TabPage3.PerformLayout();
             this.tabControl1.ResumeLayout(false);
@@ -1489,7 +1478,6 @@ namespace EVVOLIN
         private System.Windows.Forms.TextBox textBox2;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage TabPage3;
-        private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.TabPage tabPage4;
         private System.Windows.Forms.TabPage tabPage5;
