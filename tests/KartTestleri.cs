@@ -57,7 +57,7 @@ namespace EVVOLIN.Tests
         }
 
         [Fact]
-        public void Tek_kart_yukleme_reddi_bos_liste_ve_kapali_port_bildirilir()
+        public void Red_bos_liste_kapali_port_ve_cevapsiz_terminal_bildirilir()
         {
             using (Pencere p = Veri("127.0.0.1"))
             {
@@ -76,6 +76,14 @@ namespace EVVOLIN.Tests
                 p.Tikla("button13");
                 Assert.Equal(new[] { "TERMİNAL IP 127.0.0.2 mesaj gönderilemiyor.  Network bağlantınızı ve diğer kullanıcıların bu IP 'ye bağlı olup olmadıklarını kontrol ediniz. " }, p.Mesajlar);
             }
+            System.Net.Sockets.TcpListener sessiz = new System.Net.Sockets.TcpListener(IPAddress.Parse("127.0.0.3"), 9747);
+            sessiz.Start();
+            using (Pencere p = Veri("127.0.0.3"))
+            {
+                p.Tikla("button12");
+                Assert.Equal("İşlem tamamlanamadı tekrar deneyiniz ...", p.Durum);
+            }
+            sessiz.Stop();
         }
 
         [Fact]
