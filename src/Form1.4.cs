@@ -73,7 +73,7 @@ namespace EVVOLIN
             tablo_doldur(dataGridView5, conString, "SELECT 0,kart_grup FROM kart_grup order by kart_grup");
             tablo_doldur(dataGridView11, conString, "SELECT 0,kart_grup FROM kart_grup order by kart_grup");
             tablo_doldur(dataGridView12, conString, "SELECT 0,bolum FROM bolum order by bolum");
-            // One slot per terminal row, plus the slot that nbag reaches after the last row.
+            // One slot per row of the terminal grid (its blank new row too), plus the slot nbag reaches after the last.
             tcpClient = new TcpClient[dataGridView3.Rows.Count + 1];
 
             using (SqlCeConnection con = new SqlCeConnection(conString))
