@@ -4,6 +4,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Threading;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -236,7 +237,7 @@ namespace EVVOLIN.Tests
 
         static string Calistir(string komut, string argumanlar)
         {
-            Process p = Process.Start(new ProcessStartInfo(komut, argumanlar) { UseShellExecute = false, RedirectStandardOutput = true });
+            Process p = Process.Start(new ProcessStartInfo(komut, argumanlar) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 });
             return p.StandardOutput.ReadToEnd();
         }
 
