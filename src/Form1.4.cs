@@ -199,7 +199,7 @@ namespace EVVOLIN
             label133.Text = " TANIMSIZ KARTLAR ";
             label8.Text = "         TARİH               KART          TERMİNAL  READER      ";
             int n;
-            string format_kart = int.TryParse(textBox152.Text, out n) && n >= 1 && n <= 13 ? new string('0', n) : "00000";
+            string format_kart = int.TryParse(textBox152.Text, out n) && n.ToString() == textBox152.Text && n >= 1 && n <= 13 ? new string('0', n) : "00000";
             int sayac = 0;
             using (SqlCeConnection con = new SqlCeConnection(conString))
             {
