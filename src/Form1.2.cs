@@ -401,7 +401,6 @@ namespace EVVOLIN
                     }
                     catch (System.Data.SqlServerCe.SqlCeException ex)
                     {
-                        connection.Close();
                         System.Windows.Forms.MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
                     }
                 }
@@ -413,7 +412,6 @@ namespace EVVOLIN
                     }
                     catch (System.Data.SqlServerCe.SqlCeException ex)
                     {
-                        connection.Close();
                         System.Windows.Forms.MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
                     }
                 }
@@ -425,7 +423,6 @@ namespace EVVOLIN
                     }
                     catch (System.Data.SqlServerCe.SqlCeException ex)
                     {
-                        connection.Close();
                         System.Windows.Forms.MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
                     }
                 }
@@ -437,7 +434,6 @@ namespace EVVOLIN
                     }
                     catch (System.Data.SqlServerCe.SqlCeException ex)
                     {
-                        connection.Close();
                         System.Windows.Forms.MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
                     }
                 }
@@ -449,7 +445,6 @@ namespace EVVOLIN
                     }
                     catch (System.Data.SqlServerCe.SqlCeException ex)
                     {
-                        connection.Close();
                         System.Windows.Forms.MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
                     }
                 }
@@ -461,7 +456,6 @@ namespace EVVOLIN
                     }
                     catch (System.Data.SqlServerCe.SqlCeException ex)
                     {
-                        connection.Close();
                         System.Windows.Forms.MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
                     }
                 }
@@ -473,7 +467,6 @@ namespace EVVOLIN
                     }
                     catch (System.Data.SqlServerCe.SqlCeException ex)
                     {
-                        connection.Close();
                         System.Windows.Forms.MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
                     }
                 }
@@ -485,7 +478,6 @@ namespace EVVOLIN
                     }
                     catch (System.Data.SqlServerCe.SqlCeException ex)
                     {
-                        connection.Close();
                         System.Windows.Forms.MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
                     }
                 }
@@ -497,7 +489,6 @@ namespace EVVOLIN
                     }
                     catch (System.Data.SqlServerCe.SqlCeException ex)
                     {
-                        connection.Close();
                         System.Windows.Forms.MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
                     }
                 }
@@ -512,7 +503,7 @@ namespace EVVOLIN
         /// <summary>
         /// A right click on the terminal grid deletes the current row's terminal and its readers.
         /// This only happens when textBox99 reads "admin" and the user confirms. The grid row is
-        /// removed after both deletes.
+        /// removed after both deletes; a terminal that the database keeps stays in the grid.
         /// </summary>
         private void dataGridView3_MouseDown(object sender, MouseEventArgs e)
         {
@@ -537,6 +528,7 @@ namespace EVVOLIN
                                 {
                                     connection.Close();
                                     System.Windows.Forms.MessageBox.Show("delete kullanici " + ex.NativeError.ToString());
+                                    return;
                                 }
                             }
                             using (System.Data.SqlServerCe.SqlCeCommand command = new System.Data.SqlServerCe.SqlCeCommand("DELETE from reader where r_termid=@term_id", connection))

@@ -159,10 +159,11 @@ namespace EVVOLIN
                         }
                         catch (SqlCeException ex)
                         {
-                            // If the delete fails, the error is shown, but the row is still
-                            // removed from the grid below.
+                            // If the delete fails, the error is shown and the row stays in the
+                            // grid.
                             myConnection.Close();
                             MessageBox.Show("delete kapi " + ex.NativeError.ToString());
+                            return;
                         }
                     }
                     myConnection.Close();

@@ -97,6 +97,10 @@ namespace EVVOLIN
       private void checkBox34_Click(object sender, System.EventArgs e)
       {
          string PATH = directorym + "path.txt";
+         if (this.textBox152.Text == "")
+         {
+            this.textBox152.Text = "13";
+         }
          if (System.IO.File.Exists(PATH))
          {
 
@@ -107,10 +111,6 @@ namespace EVVOLIN
          writer3.WriteLine(printer);
          printer = this.textBox86.Text;
          writer3.WriteLine(printer);
-         if (this.textBox152.Text == "")
-         {
-            this.textBox152.Text = "13";
-         }
          printer = this.textBox152.Text;
          writer3.WriteLine(printer);
          if (this.checkBox33.Checked)
@@ -121,7 +121,6 @@ namespace EVVOLIN
          {
             printer = "0";
          }
-         writer3.WriteLine(printer);
          writer3.WriteLine(printer);
 
          writer3.Close();
@@ -605,6 +604,7 @@ namespace EVVOLIN
                      theConnection.Close();
 
                      MessageBox.Show("KULLANICI-SIFRE HATASI...");
+                     break;
                   }
                }
             }
@@ -630,7 +630,7 @@ namespace EVVOLIN
             cnasb.Open();
             for (int i = 0; i < (this.dataGridView16.RowCount) - 1; i++)
             {
-               if (this.dataGridView16[3, i].Value == null || this.dataGridView16[2, i].Value == null || this.dataGridView16[0, i].Value == null)
+               if (this.dataGridView16[3, i].Value == null || this.dataGridView16[2, i].Value == null || this.dataGridView16[0, i].Value == null || this.dataGridView16[4, i].Value == null || this.dataGridView16[5, i].Value == null)
                {
                   cnasb.Close();
                   MessageBox.Show("SATIRDA HÜCRELER BOŞ GEÇİLEMEZ...");
@@ -733,6 +733,10 @@ namespace EVVOLIN
                               cmd2.ExecuteNonQuery();
                            }
                            break;
+                        default:
+                           cnasb.Close();
+                           olumsuz2();
+                           return;
                      }
                   }
                   olumlu2();

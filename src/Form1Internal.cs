@@ -40,18 +40,27 @@ namespace EVVOLIN
                 string k10;
                 k10 = textBox3.Text;
 
-                // Convert.ToInt32 throws on text that is not a whole number. The exception is
-                // raised before any database write happens.
-                if (textBox5.Text != "")
-                    k0 = Convert.ToInt32(textBox5.Text);
+                // Convert.ToInt32 throws on text that is not a whole number. The save then stops
+                // with a message, before any database write happens.
+                try
+                {
+                    if (textBox5.Text != "")
+                        k0 = Convert.ToInt32(textBox5.Text);
 
-                if (textBox4.Text != "")
-                    k1 = Convert.ToInt32(textBox4.Text);
+                    if (textBox4.Text != "")
+                        k1 = Convert.ToInt32(textBox4.Text);
 
-                // The coefficient is parsed with the current culture's decimal separator, so "1,5"
-                // and "1.5" read differently depending on regional settings.
-                if (textBox6.Text != "")
-                    k2 = Convert.ToDouble(textBox6.Text);
+                    // The coefficient is parsed with the current culture's decimal separator, so "1,5"
+                    // and "1.5" read differently depending on regional settings.
+                    if (textBox6.Text != "")
+                        k2 = Convert.ToDouble(textBox6.Text);
+                }
+                catch (FormatException)
+                {
+                    MessageBox.Show("Hatalı giriş. Girilen NUMERİK  olmalı. ", "Giriş hatası", MessageBoxButtons.OK);
+                    olumsuz3();
+                    return;
+                }
 
                 string insertString = @"INSERT INTO bilgi(sirket,sure,sayi,katsayi) VALUES (@sirket,@sure,@sayi,@katsayi)";
 
@@ -107,6 +116,8 @@ namespace EVVOLIN
                                 }
                             }                            
                         }
+                        else
+                            olumsuz3();
                     }                    
                 }
                 con.Close();
@@ -145,6 +156,7 @@ namespace EVVOLIN
                             MessageBox.Show("bilgi " + ee.NativeError.ToString());
                         }
                     }
+                    r.Dispose();
                 }
                 con.Close();
             }

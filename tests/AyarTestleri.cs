@@ -31,6 +31,18 @@ namespace EVVOLIN.Tests
                     Assert.Equal("EVVOLIN A.S.", ((TextBox)ikinci.Controls.Find("textBox3", true)[0]).Text);
                     Assert.Equal("45", ((TextBox)ikinci.Controls.Find("textBox4", true)[0]).Text);
                 }
+
+                p.K<TextBox>("textBox5").Text = "2.5";
+                p.Tikla("button3");
+                Assert.Equal(new[] { "Hatalı giriş. Girilen NUMERİK  olmalı. " }, p.Mesajlar);
+                Assert.Equal("AYARLAR KAYDEDİLEMEDİ ...", p.Durum);
+                Assert.Equal(new[] { "3" }, p.Oku("SELECT sayi FROM bilgi"));
+
+                p.K<TextBox>("textBox5").Text = "3";
+                p.K<ToolStripStatusLabel>("toolStripStatusLabel1").Text = "";
+                p.Sql("DROP TABLE bilgi");
+                p.Tikla("button3");
+                Assert.Equal("AYARLAR KAYDEDİLEMEDİ ...", p.Durum);
             }
         }
 
@@ -52,7 +64,7 @@ namespace EVVOLIN.Tests
                 t.Text = "12";
                 p.K<CheckBox>("checkBox33").Checked = true;
                 Pencere.Olay(p.K<CheckBox>("checkBox34"), "OnClick", EventArgs.Empty);
-                Assert.Equal(new[] { "yazici", "", "12", "1", "1" }, File.ReadAllLines(p.Klasor + "path.txt"));
+                Assert.Equal(new[] { "yazici", "", "12", "1" }, File.ReadAllLines(p.Klasor + "path.txt"));
 
                 using (Form1 ikinci = new Form1 { conString = p.Form.conString, directorym = p.Klasor })
                 {
@@ -93,6 +105,13 @@ namespace EVVOLIN.Tests
                 Assert.All(tablolar, t => Assert.Equal("0", p.Oku("SELECT count(*) FROM " + t)[0]));
                 Assert.Equal("1", p.Oku("SELECT count(*) FROM bilgi")[0]);
                 Assert.Equal("1", p.Oku("SELECT count(*) FROM kullanici")[0]);
+
+                p.Sql("INSERT INTO kapi(kapi) VALUES (1); INSERT INTO terminal(term_id) VALUES (1);" +
+                      "CREATE TRIGGER kapi_kilitli BEFORE DELETE ON kapi BEGIN SELECT RAISE(ABORT, 'kilitli'); END");
+                p.Tikla("button7");
+                Assert.Equal(new[] { "delete kartlar 19" }, p.Mesajlar);
+                Assert.Equal("1", p.Oku("SELECT count(*) FROM kapi")[0]);
+                Assert.Equal("0", p.Oku("SELECT count(*) FROM terminal")[0]);
             }
         }
     }

@@ -34,6 +34,13 @@ namespace EVVOLIN.Tests
                 Assert.Equal(new[] { "2" }, p.Oku("SELECT r_termid FROM reader"));
                 Assert.Equal(2, g.Rows.Count);
                 Assert.Equal(2, Convert.ToInt32(g[0, 0].Value));
+
+                p.Sql("CREATE TRIGGER terminal_kilitli BEFORE DELETE ON terminal BEGIN SELECT RAISE(ABORT, 'kilitli'); END");
+                p.Mesajlar.Clear();
+                Pencere.SagTik(g);
+                Assert.Equal(new[] { "SEÇİLMİŞ SATIR SİLİNECEKTİR", "delete kullanici 19" }, p.Mesajlar);
+                Assert.Equal(new[] { "2" }, p.Oku("SELECT r_termid FROM reader"));
+                Assert.Equal(2, g.Rows.Count);
             }
         }
 
