@@ -585,6 +585,7 @@ namespace EVVOLIN
                 catch
                 {
                     MessageBox.Show("TERMİNAL IP " + terminalIp + " mesaj gönderilemiyor.  Network bağlantınızı ve diğer kullanıcıların bu IP 'ye bağlı olup olmadıklarını kontrol ediniz. ", "Bağlantı hatası", MessageBoxButtons.OK);
+                    tcpClient[nbag].Close();
                     return;
                 }
 
@@ -593,7 +594,13 @@ namespace EVVOLIN
                 // The card number is written as hex and left-padded to 10 hex digits, which the
                 // substrings below read as 5 bytes, most significant first. For example, 1000000
                 // becomes f4240, then "00000f4240", giving 00 00 0F 42 40.
-                long say_kart = Convert.ToInt64(textBox103.Text);
+                long say_kart;
+                if (!long.TryParse(textBox103.Text, out say_kart))
+                {
+                    MessageBox.Show("Hatalı giriş. Girilen NUMERİK  olmalı. ", "Giriş hatası", MessageBoxButtons.OK);
+                    hata = true;
+                    break;
+                }
                 string kartid = String.Format("{0:x}", say_kart);
 
                 while (kartid.Length < 10)
@@ -690,12 +697,19 @@ namespace EVVOLIN
                 catch
                 {
                     MessageBox.Show("TERMİNAL IP " + terminalIp + " mesaj gönderilemiyor.  Network bağlantınızı ve diğer kullanıcıların bu IP 'ye bağlı olup olmadıklarını kontrol ediniz. ", "Bağlantı hatası", MessageBoxButtons.OK);
+                    tcpClient[nbag].Close();
                     return;
                 }
 
                 toolStripProgressBar1.Value = 0;
                 byte kar1, kar2, kar3, kar4, kar5;
-                long say_kart = Convert.ToInt64(textBox103.Text);
+                long say_kart;
+                if (!long.TryParse(textBox103.Text, out say_kart))
+                {
+                    MessageBox.Show("Hatalı giriş. Girilen NUMERİK  olmalı. ", "Giriş hatası", MessageBoxButtons.OK);
+                    hata = true;
+                    break;
+                }
                 string kartid = String.Format("{0:x}", say_kart);
 
                 // Same 5-byte encoding as in kartoku. The card bytes start one position later

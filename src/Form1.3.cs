@@ -50,15 +50,22 @@ namespace EVVOLIN
                         MessageBox.Show("TERMİNAL IP " + terminalIp + " mesaj gönderilemiyor.  Network bağlantınızı ve diğer kullanıcıların bu IP 'ye bağlı olup olmadıklarını kontrol ediniz. ", "Bağlantı hatası", MessageBoxButtons.OK);
                         // A connection failure returns at once, so the terminals after this one
                         // are not sent the reset.
+                        tcpClient[nbag].Close();
                         return;
                     }
                     toolStripProgressBar1.Value = 0;
 
 
                     byte b1, b2, b3, b4, b5;
-                    // The card number must be parsed from decimal text. Non-numeric input throws
-                    // here, because this call sits outside the try.
-                    long cardNumber = Convert.ToInt64(textBox103.Text);
+                    // The card number must be parsed from decimal text. Non-numeric input ends
+                    // the run with a message, and the socket is closed below.
+                    long cardNumber;
+                    if (!long.TryParse(textBox103.Text, out cardNumber))
+                    {
+                        MessageBox.Show("Hatalı giriş. Girilen NUMERİK  olmalı. ", "Giriş hatası", MessageBoxButtons.OK);
+                        completed = false;
+                        break;
+                    }
                     // The number is written as lowercase hex and left-padded to 10 digits, which
                     // gives exactly five bytes, most significant first. For example, 305419896
                     // becomes "12345678", is padded to "0012345678", and yields 00 12 34 56 78. A
@@ -196,7 +203,7 @@ namespace EVVOLIN
                     MessageBox.Show(" kart.txt dosyası bulunamadı!!!!");
                     return;
                 }
-                StreamReader sr = new StreamReader("kartlar.txt", Encoding.GetEncoding("iso-8859-9"));
+                using (StreamReader sr = new StreamReader("kartlar.txt", Encoding.GetEncoding("iso-8859-9")))
                 while (sr.Peek() >= 0)
                 {
                    
@@ -218,7 +225,7 @@ namespace EVVOLIN
                     try
                     {
                         // A non-integer card number in field 0 throws FormatException out of the
-                        // loop, which leaves the reader open.
+                        // loop; the using above still closes the reader.
                         myCommand.Parameters.AddWithValue("@kartno",Convert .ToInt32 ( words[0].Trim()));
                         myCommand.Parameters.AddWithValue("@ad", ad );
                         myCommand.Parameters.AddWithValue("@soyad", soyad);
@@ -253,7 +260,6 @@ namespace EVVOLIN
                    
 
                 }
-                sr.Close();
                 MessageBox.Show("kart.txt dosyası yazıldı. ");
                 myConnection.Close();
             }

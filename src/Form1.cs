@@ -57,20 +57,26 @@ namespace EVVOLIN
 				         				// after this one are not contacted, and no status-bar
 				         				// message is set.
 				         				MessageBox.Show("TERMİNAL IP "+terminalIp+" mesaj gönderilemiyor.  Network bağlantınızı ve diğer kullanıcıların bu IP 'ye bağlı olup olmadıklarını kontrol ediniz. " , "Bağlantı hatası",MessageBoxButtons.OK );
+				         					tcpClient[nbag].Close();
 				         					return;
 				         				}
          							
 						toolStripProgressBar1.Value=0;
 						long e;
 						byte a,b,c,d,xor;
-						// textBox103 must hold an integer. Anything else throws here, and no
-						// exception handler surrounds this line.
-						long f=Convert.ToInt64(textBox103.Text);
+						// textBox103 and textBox107 must hold integers. Anything else ends the
+						// upload with a message, and the socket is closed at yok1.
+						long f;
+						int deger;
+						if (!long.TryParse(textBox103.Text, out f) || !int.TryParse(textBox107.Text, out deger))
+						{
+							MessageBox.Show("Hatalı giriş. Girilen NUMERİK  olmalı. ", "Giriş hatası", MessageBoxButtons.OK);
+							goto yok1;
+						}
 						
-						// Only the low 16 bits of the card number are kept, so the first three
-						// address bytes are always zero. Example: 70000 % 65536 = 4464 = 0x1170,
-						// which becomes "0000001170" and the bytes 00 00 00 11 70.
-						f=f %(65536);
+						// The whole card number goes into the five address bytes, as in the bulk
+						// upload. Example: 70000 = 0x11170, which becomes "0000011170" and the
+						// bytes 00 00 01 11 70.
 						String adres=String.Format("{0:x}",f);
 						// Left-padding to 10 hex digits makes the five two-digit slices below
 						// always exist.
@@ -96,7 +102,8 @@ namespace EVVOLIN
 				         ethtx511[5]= d;
 				         ethtx511[6]= xor;
 				         // The group byte comes from the first ticked row only. If no row is
-				         // ticked, byte 7 keeps whatever the previous frame left in it.
+				         // ticked, byte 7 is 0.
+				         ethtx511[7]=0;
 				         for(int s=0;s<dataGridView5.RowCount;s++)
 				         {
 				         	if (Convert.ToBoolean(dataGridView5[0,s].Value)==true)
@@ -500,15 +507,18 @@ namespace EVVOLIN
               
                while (myReader.Read())
                { 
-                    // An unreadable date keeps the date pickers' previous values, so this card
-                    // inherits the dates of the card before it.
+                    // A card whose date cannot be read is not sent, so it never takes the dates
+                    // of the card before it.
                     try
                     {
                     	dateTimePicker4.Value=Convert.ToDateTime(myReader[2]);
                     	dateTimePicker5.Value=Convert.ToDateTime(myReader[3]);
                     }
                     catch 
-                    {}
+                    {
+                    	listBox7.Items.Add(myReader[6].ToString()+" KART  yüklenmedi ...");
+                    	continue;
+                    }
 					// The card number is not reduced modulo 65536 here, unlike the single upload,
 					// so all five bytes can be non-zero. Numbers up to 0xFFFFFFFFFF fit in the 10
 					// hex digits.

@@ -53,6 +53,11 @@ namespace EVVOLIN.Tests
                 Assert.Equal("1234 No'lu KART  yüklendi ...", p.Durum);
                 Assert.Equal(2, Satir("KART YÜKLE 1234 "));
                 Assert.Equal("1234 grup 3 kapasite var 05.01.2026-31.12.2027 değer 1000 ad Ayse soyad Ozturk Caglayan", Cihaz.Kartlar[1234]);
+
+                p.K<DataGridView>("dataGridView5")[0, 1].Value = false;
+                p.K<TextBox>("textBox103").Text = "70000";
+                p.Tikla("button11");
+                Assert.StartsWith("70000 grup 0 kapasite var", Cihaz.Kartlar[70000]);
             }
         }
 
@@ -103,6 +108,10 @@ namespace EVVOLIN.Tests
                 Assert.Equal("1234 No'lu KART  silindi ...", p.Durum);
                 Assert.Equal(2, Satir("KART SİL 1234 "));
                 Assert.False(Cihaz.Kartlar.ContainsKey(1234));
+
+                p.K<TextBox>("textBox103").Text = "12a";
+                p.Tikla("button8");
+                Assert.Equal(new[] { "Hatalı giriş. Girilen NUMERİK  olmalı. " }, p.Mesajlar);
             }
         }
 
@@ -112,7 +121,7 @@ namespace EVVOLIN.Tests
             using (Pencere p = new Pencere())
             {
                 p.Sql("INSERT INTO terminal(term_id,tanim,ip) VALUES (1,'T','127.0.0.1')");
-                p.Sql("INSERT INTO kartlar(kartno,ad,soyad,tarih1,tarih2,kapasite_kont,kart_grup) VALUES (0,'S','F',@p0,@p0,0,1),(70000,'Ali','Can',@p0,@p1,1,2),(9,'X','Y',@p0,@p1,0,0)",
+                p.Sql("INSERT INTO kartlar(kartno,ad,soyad,tarih1,tarih2,kapasite_kont,kart_grup) VALUES (0,'S','F',@p0,@p0,0,1),(70000,'Ali','Can',@p0,@p1,1,2),(9,'X','Y',@p0,@p1,0,0),(71,'Tarih','Yok',NULL,NULL,0,1)",
                       new DateTime(2026, 2, 1), new DateTime(2028, 3, 4));
                 p.Ac();
                 p.Tikla("button10");
@@ -122,7 +131,7 @@ namespace EVVOLIN.Tests
                 Cihaz.Kartlar[77] = "eski";
                 p.K<DataGridView>("dataGridView3")[2, 0].Value = true;
                 p.Tikla("button10");
-                Assert.Equal(new[] { "SEÇİLEN TERMİNAL IP 127.0.0.1", "SIFIR No'lu KART  yüklenmedi ...", "70000 KART  yüklendi ..." }, p.Liste("listBox7"));
+                Assert.Equal(new[] { "SEÇİLEN TERMİNAL IP 127.0.0.1", "SIFIR No'lu KART  yüklenmedi ...", "70000 KART  yüklendi ...", "71 KART  yüklenmedi ..." }, p.Liste("listBox7"));
                 Assert.Equal("TÜM KARTLAR YÜKLENDİ ...", p.Durum);
                 Assert.Equal(new long[] { 70000 }, Cihaz.Kartlar.Keys);
                 Assert.Equal("70000 grup 2 kapasite var 01.02.2026-04.03.2028 değer 0 ad Ali soyad Can", Cihaz.Kartlar[70000]);
