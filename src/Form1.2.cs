@@ -139,6 +139,7 @@ namespace EVVOLIN
                                 ckapird = Convert.ToInt16(dataReader1[3].ToString());
                                 
                             }
+                            dataReader1.Dispose();
                         }
               
                         
@@ -154,6 +155,7 @@ namespace EVVOLIN
                     System.Data.SqlServerCe.SqlCeDataReader kaps = kap.ExecuteReader();
                     while (kaps.Read())
                         bas = Convert.ToInt16(kaps[0].ToString());
+                    kaps.Dispose();
                 }
 
 
@@ -180,6 +182,7 @@ namespace EVVOLIN
 
                         }
                     }
+                    dataReader.Dispose();
                 }
                 say = 0;
                 Convert.ToDateTime("00:00", EnglishCulture);
@@ -191,7 +194,7 @@ namespace EVVOLIN
                 // A parameter value of 0 (or an empty department) matches every row for that
                 // filter. The ordering by name, card and time is required: the loop below detects
                 // a change of card or day only by comparing each row with the one before it.
-                using (System.Data.SqlServerCe.SqlCeCommand command2 = new System.Data.SqlServerCe.SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik,r.fonk FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and tarih >= @tarih1 and tarih <= @tarih2 and(@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  (r_termid=term_id and r_id=reader_id)  and (@kapi_say=0 or (r.gir_cik in (1,2) and (@k_kapi=0 or ((@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id)))))  order by ad,soyad,kartno,tarih", connection))
+                using (System.Data.SqlServerCe.SqlCeCommand command2 = new System.Data.SqlServerCe.SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik,r.fonk FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@k_id=0 or term_id=@k_id) and tarih >= @tarih1 and tarih <= @tarih2 and(@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  (r_termid=term_id and r_id=reader_id)  and (@kapi_say=0 or (r.gir_cik in (1,2) and (@k_kapi=0 or ((@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id)))))  order by ad,soyad,kartno,tarih", connection))
                 {
                     command2.Parameters.AddWithValue("@kartno", kart_sec);
                     command2.Parameters.AddWithValue("@tarih1", ilk);
@@ -242,9 +245,9 @@ namespace EVVOLIN
                             if (toplam_yarim_vakit > 0)
                             {
                                 // The name is padded or cut to 20 characters to keep the columns
-                                // aligned. Substring(0, 5) of the span text gives hh:mm for totals
-                                // under one day, such as "01:15:00" becoming "01:15".
-                                this.listBox6.Items.Add(((adpers + "                     ").Substring(0, 20) + " " + kartid1.ToString(formatStr) + "     " + ((span5.ToString()).Substring(0, 5)) + "  " + toplam_yarim_vakit.ToString().PadLeft(8) + durma_suresi.ToString().PadLeft(12)));
+                                // aligned. The total is written as hours and minutes, such as
+                                // 01:15:00 becoming "01:15", and 1 day 02:30 becoming "26:30".
+                                this.listBox6.Items.Add(((adpers + "                     ").Substring(0, 20) + " " + kartid1.ToString(formatStr) + "     " + ((int)span5.TotalHours).ToString("00") + ":" + span5.Minutes.ToString("00") + "  " + toplam_yarim_vakit.ToString().PadLeft(8) + durma_suresi.ToString().PadLeft(12)));
                                 toplam_ucret = durma_suresi + toplam_ucret;
                                 span4 = span5 + span4;
                                 yarim_vakit_sure = yarim_vakit_sure + toplam_yarim_vakit;
@@ -261,11 +264,10 @@ namespace EVVOLIN
                             kartid1 = kartid;
                             tarkont = Convert.ToDateTime(dataReader2[3]);
                         }
-                        // A day change is found by comparing the first 10 characters of each
-                        // date's text in the current culture. When it happens, the finished day is
-                        // priced, and the pairing state is reset so that an unmatched entry does
-                        // not carry into the next day.
-                        if (tarkont.ToString().Substring(0, 10) != Convert.ToDateTime(dataReader2[3]).ToString().Substring(0, 10))
+                        // A day change is found by comparing the dates of the two stamps. When it
+                        // happens, the finished day is priced, and the pairing state is reset so
+                        // that an unmatched entry does not carry into the next day.
+                        if (tarkont.Date != Convert.ToDateTime(dataReader2[3]).Date)
                         {
                             span3 = span2;
                             if (span3.TotalMinutes > IZIN_PASS)
@@ -342,6 +344,7 @@ namespace EVVOLIN
                         // running sum of it. Only whether toplam_say stays 0 is used.
                         toplam_say = toplam_say + say;
                     }
+                    dataReader2.Dispose();
                     // After the last row, the last card's open day is priced and printed the same
                     // way, because there is no following row to trigger the change blocks.
                     span3 = span2;
@@ -356,7 +359,7 @@ namespace EVVOLIN
                     }
                     if (toplam_yarim_vakit > 0)
                     {
-                        this.listBox6.Items.Add(((adpers + "                     ").Substring(0, 20) + " " + kartid1.ToString(formatStr) + "     " + ((span5.ToString()).Substring(0, 5)) + "  " + toplam_yarim_vakit.ToString().PadLeft(8) + durma_suresi.ToString().PadLeft(12)));
+                        this.listBox6.Items.Add(((adpers + "                     ").Substring(0, 20) + " " + kartid1.ToString(formatStr) + "     " + ((int)span5.TotalHours).ToString("00") + ":" + span5.Minutes.ToString("00") + "  " + toplam_yarim_vakit.ToString().PadLeft(8) + durma_suresi.ToString().PadLeft(12)));
                         toplam_ucret = durma_suresi + toplam_ucret;
                         span4 = span5 + span4;
                         yarim_vakit_sure = yarim_vakit_sure + toplam_yarim_vakit;
@@ -367,7 +370,7 @@ namespace EVVOLIN
                     {
                         this.listBox6.Items.Add("                     ");
                         this.listBox6.Items.Add("========================================================================================================================");
-                        this.listBox6.Items.Add("        TOPLAM ...........      " + ((span4.ToString()).Substring(0, 5)) + "  " + yarim_vakit_sure.ToString().PadLeft(8) + toplam_ucret.ToString().PadLeft(12));
+                        this.listBox6.Items.Add("        TOPLAM ...........      " + ((int)span4.TotalHours).ToString("00") + ":" + span4.Minutes.ToString("00") + "  " + yarim_vakit_sure.ToString().PadLeft(8) + toplam_ucret.ToString().PadLeft(12));
                     }
                 }
                 connection.Close();

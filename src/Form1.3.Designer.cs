@@ -58,6 +58,8 @@ namespace EVVOLIN
             prsira = 0;
             System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
             pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.OnPrintDocument);
+            pd.PrinterSettings = printDocument1.PrinterSettings;
+            pd.DefaultPageSettings = printDocument1.DefaultPageSettings;
             PrintPreviewDialog pp = new PrintPreviewDialog();
             pp.Document = pd;
             pp.Show();
@@ -74,6 +76,8 @@ namespace EVVOLIN
             sayfasayisi = 1;
             System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
             pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.OnPrintDocument);
+            pd.PrinterSettings = printDocument1.PrinterSettings;
+            pd.DefaultPageSettings = printDocument1.DefaultPageSettings;
 
             try
             {
@@ -81,7 +85,7 @@ namespace EVVOLIN
             }
             catch
             {
-                System.Console.WriteLine("Yazici çiktisi alinamiyor...");
+                MessageBox.Show("Yazici çiktisi alinamiyor...");
             }
             finally
             {
@@ -109,6 +113,7 @@ namespace EVVOLIN
             string strToPrint = null;
             float linesPerPage = e.MarginBounds.Height / printFont.GetHeight() - 5;
 
+            printFont.Dispose();
             printFont = new System.Drawing.Font("Microsoft Sans Serif", 8);
 
             if (prsira == 0)
@@ -126,6 +131,7 @@ namespace EVVOLIN
             yPos = topMargin + (count * printFont.GetHeight(e.Graphics));
             e.Graphics.DrawString(strToPrint, printFont, System.Drawing.Brushes.Black, leftMargin, yPos);
             count++;
+            printFont.Dispose();
             printFont = new System.Drawing.Font("Courier New", 8);
             leftMargin = 40;
 
@@ -151,6 +157,7 @@ namespace EVVOLIN
 
             string sayfanumarasi1 = "sayfa  " + System.Convert.ToString(sayfasayisi);
             e.Graphics.DrawString(sayfanumarasi1, printFont, System.Drawing.Brushes.Black, 380, 1100);
+            printFont.Dispose();
             sayfasayisi++;
 
             if (strToPrint == null)
@@ -323,7 +330,7 @@ namespace EVVOLIN
                 //Raporları Hazırlama---------------------------
                 say = 0; hesapla = 0; carpar2 = System.Convert.ToDateTime("00:00", EnglishCulture); saat = System.Convert.ToDateTime("00:00", EnglishCulture); ginilik = 1;
                 top = System.Convert.ToDateTime("00:00", EnglishCulture) - System.Convert.ToDateTime("00:00", EnglishCulture);
-                using (SqlCeCommand objCmd = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik,r.fonk FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and tarih >= @tarih1 and tarih <= @tarih2 and(@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  (r_termid=term_id and r_id=reader_id)  and (@kapi_say=0 or (r.gir_cik in (1,2) and (@k_kapi=0 or ((@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id)))))  order by ad,soyad,kartno,tarih", bgl))
+                using (SqlCeCommand objCmd = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik,r.fonk FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@k_id=0 or term_id=@k_id) and tarih >= @tarih1 and tarih <= @tarih2 and(@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  (r_termid=term_id and r_id=reader_id)  and (@kapi_say=0 or (r.gir_cik in (1,2) and (@k_kapi=0 or ((@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id)))))  order by ad,soyad,kartno,tarih", bgl))
                 {
                     objCmd.Parameters.AddWithValue("@kartno", gml_in);
                     objCmd.Parameters.AddWithValue("@tarih1", basla);
@@ -369,7 +376,7 @@ namespace EVVOLIN
                                 ka_no_in = ka_no;
                                 zaman = System.Convert.ToDateTime(read[3]);
                             }
-                            if (zaman.ToString().Substring(0, 10) != System.Convert.ToDateTime(read[3]).ToString().Substring(0, 10))
+                            if (zaman.Date != System.Convert.ToDateTime(read[3]).Date)
                             {
                                 aralik = top;
                                 if (aralik.TotalMinutes > sure1)

@@ -742,6 +742,7 @@ namespace EVVOLIN
                                     k17 = Convert.ToInt16(r4[2].ToString());
                                     k19 = Convert.ToInt16(r4[3].ToString());
                                 }
+                                r4.Dispose();
                             }
                         }
                     }
@@ -758,6 +759,7 @@ namespace EVVOLIN
                     {
                         k24 = Convert.ToInt16(r0[0].ToString());
                     }
+                    r0.Dispose();
                 }
 
 
@@ -771,7 +773,7 @@ namespace EVVOLIN
                 // The ordering by name, card and time is required for the pairing below. Records
                 // of one card must arrive together and in time order.
                 using (SqlCeCommand cmd5 = new SqlCeCommand(
-                    "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik,r.fonk FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and (@kapi_say=0 or (r.gir_cik in (1,2) and (@k_kapi=0 or ((@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id)))))  and (r_termid=term_id and r_id=reader_id)  order by ad,soyad,kartno,tarih", con))
+                    "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik,r.fonk FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@k_id=0 or term_id=@k_id) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and (@kapi_say=0 or (r.gir_cik in (1,2) and (@k_kapi=0 or ((@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id)))))  and (r_termid=term_id and r_id=reader_id)  order by ad,soyad,kartno,tarih", con))
                 {
                     cmd5.Parameters.AddWithValue("@kartno", k21);
                     cmd5.Parameters.AddWithValue("@tarih1", dt1);
@@ -869,6 +871,7 @@ namespace EVVOLIN
                         k4 += k3;
                         k02 += k01;
                     }
+                    r.Dispose();
                 }
                 con.Close();
 

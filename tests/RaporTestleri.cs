@@ -105,6 +105,24 @@ namespace EVVOLIN.Tests
         }
 
         [Fact]
+        public void Asim_raporlari_gunu_kisa_tarihli_kulturde_de_tarihten_ayirir()
+        {
+            using (Pencere p = Veri())
+            {
+                Hareket(p, 101, "Ayşe", "Kaya", "ÜRETİM", 30, 1, "2026-01-05 08:15", 1, 1);
+                Hareket(p, 101, "Ayşe", "Kaya", "ÜRETİM", 30, 1, "2026-01-05 09:45", 1, 2);
+                p.K<DateTimePicker>("dateTimePicker6").Value = new DateTime(2026, 1, 5);
+                p.K<DateTimePicker>("dateTimePicker7").Value = new DateTime(2026, 1, 5, 23, 59, 0);
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                p.Menu("tutarListesi");
+                Assert.Equal("Ayşe Kaya            00101     01:30        30          22", p.Liste("listBox6")[0]);
+                p.Menu("süreAşımRaporu");
+                Assert.StartsWith("Ayşe Kaya            00101 ÜRETİM          30     1/5/2026 ", p.Liste("listBox6")[0]);
+                Assert.EndsWith("30        22", p.Liste("listBox6")[0]);
+            }
+        }
+
+        [Fact]
         public void Tanimsiz_kartlar_yalniz_grubu_olmayan_kartlarin_gecisleri()
         {
             using (Pencere p = Veri())
@@ -145,6 +163,17 @@ namespace EVVOLIN.Tests
                 p.Menu("süreAşımRaporu");
                 Assert.Single(p.Liste("listBox6"));
                 Assert.StartsWith("Ali Veli", p.Liste("listBox6")[0]);
+
+                p.K<DataGridView>("dataGridView11")[0, 1].Value = false;
+                p.K<DataGridView>("dataGridView9")[0, 0].Value = true;
+                p.Menu("süreAşımRaporu");
+                Assert.Single(p.Liste("listBox6"));
+                Assert.StartsWith("Ayşe Kaya", p.Liste("listBox6")[0]);
+                p.Menu("tutarListesi");
+                Assert.Equal("Ayşe Kaya            00101     09:30       510         382", p.Liste("listBox6")[0]);
+                Assert.Equal(4, p.Liste("listBox6").Count);
+                p.Tikla("button4");
+                Assert.Equal(new[] { "Ayşe Kaya            00101  ÜRETİM               12/01/2026   08:15   17:45  09:30:00" }, p.Liste("listBox6"));
             }
         }
 
@@ -249,14 +278,16 @@ namespace EVVOLIN.Tests
                 for (int i = 0; i < 90; i++)
                     Hareket(p, 101, "Ayşe", "Kaya", "ÜRETİM", 30, 1, "2026-12-01 09:" + (i % 60).ToString("00"), 2, 1);
                 p.Menu("hareketRaporu");
+                // Landscape, as a user picks it in the page setup dialog: fewer lines a page.
+                p.K<PrintDocument>("printDocument1").DefaultPageSettings.Landscape = true;
+                p.Menu("aYARLAR");
                 p.Menu("ön");
                 PrintDocument belge = Application.OpenForms.OfType<PrintPreviewDialog>().Single().Document;
                 PreviewPrintController onizleme = new PreviewPrintController();
                 belge.PrintController = onizleme;
                 belge.Print();
-                Assert.Equal(2, onizleme.GetPreviewPageInfo().Length);
+                Assert.Equal(3, onizleme.GetPreviewPageInfo().Length);
 
-                p.Menu("aYARLAR");
                 string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
                 Directory.CreateDirectory(pdf);
                 string[] onceki = Directory.GetFiles(pdf);
@@ -270,7 +301,9 @@ namespace EVVOLIN.Tests
                 }
                 Thread.Sleep(500);
                 string metin = Calistir("pdftotext", "-layout \"" + yeni + "\" -");
-                Assert.Contains("Pages:           2", Calistir("pdfinfo", "\"" + yeni + "\""));
+                string bilgi = Calistir("pdfinfo", "\"" + yeni + "\"");
+                Assert.Contains("Pages:           3", bilgi);
+                Assert.Contains("Page size:       841 x 595 pts", bilgi);
                 Assert.Contains("HAREKET RAPORU(01/12/2026 00:00 - 01/12/2026 23:59)", metin);
                 Assert.Contains("AD-SOYAD", metin);
                 Assert.Contains("12/01/2026 10:00:00", metin);
