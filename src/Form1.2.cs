@@ -574,8 +574,7 @@ namespace EVVOLIN
             {
                 if (tcpClient[nbag] != null)
                 {
-                    if (tcpClient[nbag].Connected)
-                        tcpClient[nbag].Close();
+                    tcpClient[nbag].Close();
                 }
                 // A fresh client is created for each terminal, on port 9747.
                 tcpClient[nbag] = new System.Net.Sockets.TcpClient();
@@ -686,8 +685,7 @@ namespace EVVOLIN
             {
                 if (tcpClient[nbag] != null)
                 {
-                    if (tcpClient[nbag].Connected)
-                        tcpClient[nbag].Close();
+                    tcpClient[nbag].Close();
                 }
 
                 tcpClient[nbag] = new System.Net.Sockets.TcpClient();

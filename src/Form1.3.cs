@@ -34,9 +34,9 @@ namespace EVVOLIN
                 // the loop index and the tcpClient slot used by no().
                 while (nbag < dataGridView7.Rows.Count - 1)
                 {
-                    // Any connection still open in this slot is closed before it is replaced, so
-                    // each terminal gets a fresh socket.
-                    if (tcpClient[nbag] != null && tcpClient[nbag].Connected) tcpClient[nbag].Close();
+                    // Any earlier client in this slot is closed before it is replaced, so each
+                    // terminal gets a fresh socket.
+                    if (tcpClient[nbag] != null) tcpClient[nbag].Close();
                     tcpClient[nbag] = new TcpClient();
 
                     terminalIp = Convert.ToString(dataGridView7[1, nbag].Value);

@@ -40,7 +40,7 @@ namespace EVVOLIN
             	{
             		// Any earlier socket in this slot is closed before a fresh one is made, so
             		// each terminal gets its own new connection.
-            		if (tcpClient[nbag] != null && tcpClient[nbag].Connected)
+            		if (tcpClient[nbag] != null)
          				{
          					tcpClient[nbag].Close();
          				}

@@ -79,7 +79,8 @@ namespace EVVOLIN.Tests
             using (Pencere p = Veri("127.0.0.2"))
             {
                 p.Tikla("button13");
-                Assert.Equal(new[] { "TERMİNAL IP 127.0.0.2 mesaj gönderilemiyor.  Network bağlantınızı ve diğer kullanıcıların bu IP 'ye bağlı olup olmadıklarını kontrol ediniz. " }, p.Mesajlar);
+                p.Tikla("button12");
+                Assert.Equal(Enumerable.Repeat("TERMİNAL IP 127.0.0.2 mesaj gönderilemiyor.  Network bağlantınızı ve diğer kullanıcıların bu IP 'ye bağlı olup olmadıklarını kontrol ediniz. ", 2), p.Mesajlar);
             }
             System.Net.Sockets.TcpListener sessiz = new System.Net.Sockets.TcpListener(IPAddress.Parse("127.0.0.3"), 9747);
             sessiz.Start();
