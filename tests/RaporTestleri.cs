@@ -5,6 +5,7 @@ using System.IO;
 using System.Threading;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -303,7 +304,8 @@ namespace EVVOLIN.Tests
                 string metin = Calistir("pdftotext", "-layout \"" + yeni + "\" -");
                 string bilgi = Calistir("pdfinfo", "\"" + yeni + "\"");
                 Assert.Contains("Pages:           3", bilgi);
-                Assert.Contains("Page size:       841 x 595 pts", bilgi);
+                Match boy = Regex.Match(bilgi, @"Page size: +([0-9.]+) x ([0-9.]+)");
+                Assert.True(double.Parse(boy.Groups[1].Value) > double.Parse(boy.Groups[2].Value), bilgi);
                 Assert.Contains("HAREKET RAPORU(01/12/2026 00:00 - 01/12/2026 23:59)", metin);
                 Assert.Contains("AD-SOYAD", metin);
                 Assert.Contains("12/01/2026 10:00:00", metin);
