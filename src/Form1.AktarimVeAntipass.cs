@@ -125,7 +125,6 @@ namespace EVVOLIN
             // This closes the slot nbag ends on. After a full successful loop that is one past the
             // last terminal used, which may be null, so the exception is swallowed.
             try { tcpClient[nbag].Close(); } catch { }
-            tpse = "1.1.1.1";
         }
 
         // Declaring a delegate for Async callback notifications.

@@ -317,7 +317,6 @@ namespace EVVOLIN
                         {
                             try
                             {
-                                string sirket = read[0].ToString();
                                 sure1 = Convert.ToInt32(read[1]);
                                 sayi = Convert.ToInt32(read[2]);
                                 carpan1 = Convert.ToDouble(read[3]);

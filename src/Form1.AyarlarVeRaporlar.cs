@@ -191,7 +191,6 @@ namespace EVVOLIN
                 dt2 = dateTimePicker7.Value;
 
                 int k3, k4;
-                double k01, k02 = 0;
 
                 string format_kart = "00000";
 
@@ -217,7 +216,6 @@ namespace EVVOLIN
 
                 k3 = 0; k4 = 0;
 
-                k01 = 0;
                 long k22, k20, k21;
                 string k12;
                 int k10;
@@ -304,7 +302,6 @@ namespace EVVOLIN
                     // k4 holds the number of cards listed. When it is 0, the list is replaced by
                     // the hint text below.
                     k4 += k3;
-                    k02 += k01;
                 }
                 con.Close();
 
@@ -343,7 +340,6 @@ namespace EVVOLIN
                 dt2 = dateTimePicker7.Value;
 
                 int k3, k4;
-                double k01, k02 = 0;
 
                 string format_kart = "00000";
 
@@ -366,7 +362,6 @@ namespace EVVOLIN
 
                 k3 = 0; k4 = 0;
 
-                k01 = 0;
                 long k22, k20, k21;
                 string k12;
                 int k10;
@@ -458,7 +453,6 @@ namespace EVVOLIN
                     }
 
                     k4 += k3;
-                    k02 += k01;
                 }
                 con.Close();
 
@@ -603,28 +597,22 @@ namespace EVVOLIN
         /// </summary>
         private void kontrol_oku()
         {
-            DateTime dtN, dtD, dt1, dt2;
+            DateTime dt1, dt2;
 
             using (SqlCeConnection con = new SqlCeConnection(conString))
             {                
                 con.Open();
-
-                // Convert.ToDateTime("00:00") gives midnight of the current day. It is used as a
-                // zero start value, not a real stamp.
-                dtN = Convert.ToDateTime("00:00");
 
                 dt1 = dateTimePicker6.Value;
 
                 dt2 = dateTimePicker7.Value;
 
                 int k3, k4;
-                double k01, k02 = 0;
 
                 string format_kart = "00000";
 
                 k3 = 0; k4 = 0;
 
-                k01 = 0;
                 long k22, k20, k21;
                 string k12;
                 int k10, k11;
@@ -632,7 +620,6 @@ namespace EVVOLIN
                 k22 = 0; 
                    DateTime k2 = Convert.ToDateTime("00:00"), k1 = Convert.ToDateTime("00:00");
 
-                DateTime dt;
                 TimeSpan dk;
 
                 int k6 = 0, k7;
@@ -655,8 +642,6 @@ namespace EVVOLIN
                 }
 
                 k3 = 0; k4 = 0;
-
-                k01 = 0;
 
                 int k25, k24;
                 long k23;
@@ -765,9 +750,7 @@ namespace EVVOLIN
 
                 k3 = 0; k4 = 0;
 
-                k01 = 0;
                 k1 = Convert.ToDateTime("00:00");
-                   dtD = Convert.ToDateTime("00:00");
                 k6 = 1;
 
                 // The ordering by name, card and time is required for the pairing below. Records
@@ -804,7 +787,6 @@ namespace EVVOLIN
                         // a matching exit on the previous card is dropped.
                         if (k23 != k22)
                         {
-                            dtD = Convert.ToDateTime("00:00");
                               k1 = Convert.ToDateTime("00:00");
                             k6 = 1;
                             k23 = k22;
@@ -833,16 +815,12 @@ namespace EVVOLIN
                         {
                             if (k6 == 1)
                             {
-                                dt = Convert.ToDateTime(r[3]);
-                                k2 = Convert.ToDateTime(dt.Hour.ToString("00") + ":" + Convert.ToDateTime(r[3]).Minute.ToString("00"));
                                    k2 = Convert.ToDateTime(r[3]);
                                 k6 = 2;
                             }
                             else
                                 if (k6 == 2)
                             {
-                                dt = Convert.ToDateTime(r[3]);
-                                k1 = Convert.ToDateTime(dt.Hour.ToString("00") + ":" + Convert.ToDateTime(r[3]).Minute.ToString("00"));
                                    k1 = Convert.ToDateTime(r[3]);
                                 k6 = 1;
 
@@ -860,8 +838,6 @@ namespace EVVOLIN
                                     dk.ToString().Substring(0, 8));
 
                                 k3 += 1;
-
-                                dtD += dk;
                             }
                         }
 
@@ -869,7 +845,6 @@ namespace EVVOLIN
                         // been printed. It stays 0 when no pair was found, which triggers the hint
                         // below.
                         k4 += k3;
-                        k02 += k01;
                     }
                     r.Dispose();
                 }

@@ -230,8 +230,6 @@ namespace EVVOLIN
             DateTime time2 = dateTimePicker7.Value;
             int sayac = 0;
             int sayac_top = 0;
-            double top_sn = 0;
-            double top_cns = 0;
             int k_kapi1 = 0;
             int k_kapi2 = 0;
             int k_kapi3 = 0;
@@ -304,7 +302,6 @@ namespace EVVOLIN
                   break;
             }
             sayac = 0;
-            top_sn = 0;
             long k_k_kartno;
             long kart0 = 0;
             long kart_grup = 0;
@@ -525,7 +522,6 @@ namespace EVVOLIN
 
                }
                sayac_top = sayac_top + sayac;
-               top_sn = top_sn + top_cns;
             }
             theConnection.Close();
             listBox6.Items.Add("=======================================================================");

@@ -412,7 +412,6 @@ namespace EVVOLIN
 				         {
 				         				
 				         		}
-				    tpse="1.1.1.1";
 					}
 		
 		/// <summary>

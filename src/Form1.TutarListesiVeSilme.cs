@@ -26,12 +26,8 @@ namespace EVVOLIN
                 DateTime sm = Convert.ToDateTime("00:00", EnglishCulture);
                 say = 0;
                 TimeSpan span3;
-                DateTime ilko;
                 int ses, ksay;
                 int bas = 0;
-                Convert.ToDateTime("00:00", EnglishCulture);
-                Convert.ToDateTime("00:00", EnglishCulture);
-                ilko = Convert.ToDateTime("00:00", EnglishCulture);
                 ses = 1;
                 DateTime tarkont = Convert.ToDateTime("00:00", EnglishCulture);
                 string adpers = "";
@@ -172,7 +168,6 @@ namespace EVVOLIN
                     {
                         try
                         {
-                            string lblDiyalogTitle = dataReader[0].ToString();
                             IZIN_PASS = Convert.ToInt32(dataReader[1]);
                             Convert.ToInt32(dataReader[2]);
                             katsayi = Convert.ToDouble(dataReader[3]);
@@ -185,8 +180,6 @@ namespace EVVOLIN
                     dataReader.Dispose();
                 }
                 say = 0;
-                Convert.ToDateTime("00:00", EnglishCulture);
-                ilko = Convert.ToDateTime("00:00", EnglishCulture);
                 ses = 1;
                 TimeSpan span2 = Convert.ToDateTime("00:00", EnglishCulture) - Convert.ToDateTime("00:00", EnglishCulture);
                 TimeSpan span4 = Convert.ToDateTime("00:00", EnglishCulture) - Convert.ToDateTime("00:00", EnglishCulture);
@@ -257,8 +250,6 @@ namespace EVVOLIN
                             durma_suresi = 0;
                             span5 = Convert.ToDateTime("00:00", EnglishCulture) - Convert.ToDateTime("00:00", EnglishCulture);
                             toplam_yarim_vakit = 0;
-                            Convert.ToDateTime("00:00", EnglishCulture);
-                            ilko = Convert.ToDateTime("00:00", EnglishCulture);
                             ses = 1;
                             span2 = Convert.ToDateTime("00:00", EnglishCulture) - Convert.ToDateTime("00:00", EnglishCulture);
                             kartid1 = kartid;
@@ -279,8 +270,6 @@ namespace EVVOLIN
                                 span5 = span5 + span3;
                                 toplam_yarim_vakit = toplam_yarim_vakit + gmaassaat;
                             }
-                            Convert.ToDateTime("00:00", EnglishCulture);
-                            ilko = Convert.ToDateTime("00:00", EnglishCulture);
                             span2 = Convert.ToDateTime("00:00", EnglishCulture) - Convert.ToDateTime("00:00", EnglishCulture);
                             ses = 1;
                             kartid1 = kartid;
@@ -308,16 +297,12 @@ namespace EVVOLIN
                         {
                             if (ses == 1)
                             {
-                                DateTime time = Convert.ToDateTime(dataReader2[3]);
-                                int hour = time.Hour;
-                                Convert.ToDateTime(hour.ToString("00") + ":" + Convert.ToDateTime(dataReader2[3]).Minute.ToString("00"));
                                 // sm keeps the time of the entry that opens a pair.
                                 sm = Convert.ToDateTime(dataReader2[3]);
                                 ses = 2;
                             }
                             else if (ses == 2)
                             {
-                                Convert.ToDateTime(Convert.ToDateTime(dataReader2[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(dataReader2[3]).Minute.ToString("00"));
                                 // ilk is reused here as the exit time. The date-range value it
                                 // held before has already been passed to the query.
                                 ilk = Convert.ToDateTime(dataReader2[3]);
@@ -325,7 +310,6 @@ namespace EVVOLIN
                                 TimeSpan span = (TimeSpan)(ilk - sm);
                                 say++;
                                 adpers = Convert.ToString(dataReader2[1] + " " + dataReader2[2]);
-                                Convert.ToString(dataReader2[5]);
                                 // The wage and the name are taken from the row that closes a pair.
                                 // An empty wage counts as 0, which prices that card's excess at 0.
                                 if (dataReader2[6].ToString() == "")
@@ -336,7 +320,6 @@ namespace EVVOLIN
                                 {
                                     saatucret = Convert.ToDouble(dataReader2[6]);
                                 }
-                                ilko = ilko + span;
                                 span2 = span2 + span;
                             }
                         }
@@ -665,7 +648,6 @@ namespace EVVOLIN
             {
 
             }
-            tpse = "1.1.1.1";
         }
 
 
@@ -774,7 +756,6 @@ namespace EVVOLIN
             {
 
             }
-            tpse = "1.1.1.1";
         }
     }
 }

@@ -20,7 +20,6 @@ namespace EVVOLIN
         CultureInfo EnglishCulture = new CultureInfo("en-US");
         int tools, kartsils, path, prsira;
         int sayfasayisi = 1;
-        string tpse;
         PageSettings ayarlar;
         string sak110, sak111, sak23, sak24, sak25, sak26, sak27, sak28, sak29, sak30, sak_kart_grup;
         DateTime sakt1 = DateTime.Today, sakt2 = DateTime.Today;
