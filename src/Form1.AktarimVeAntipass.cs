@@ -76,11 +76,11 @@ namespace EVVOLIN
                     {
                         hexValue1 = "0" + hexValue1;
                     }
-                    b1 = Convert.ToByte(Convert.ToInt16(hexValue1.Substring(0, 2), 16));
-                    b2 = Convert.ToByte(Convert.ToInt16(hexValue1.Substring(2, 2), 16));
-                    b3 = Convert.ToByte(Convert.ToInt16(hexValue1.Substring(4, 2), 16));
-                    b4 = Convert.ToByte(Convert.ToInt16(hexValue1.Substring(6, 2), 16));
-                    b5 = Convert.ToByte(Convert.ToInt16(hexValue1.Substring(8, 2), 16));
+                    b1 = Convert.ToByte(hexValue1.Substring(0, 2), 16);
+                    b2 = Convert.ToByte(hexValue1.Substring(2, 2), 16);
+                    b3 = Convert.ToByte(hexValue1.Substring(4, 2), 16);
+                    b4 = Convert.ToByte(hexValue1.Substring(6, 2), 16);
+                    b5 = Convert.ToByte(hexValue1.Substring(8, 2), 16);
                     // Frame layout: the command byte, then the five card bytes, a zero, the
                     // checksum at index 7, and 9 at index 8.
                     ethtx9[0] = 14;
@@ -212,10 +212,10 @@ namespace EVVOLIN
                     newdata = sr.ReadLine()+";";
                     words = newdata.Split(';');
                    
-                     ad = Convert.ToString(words[1].Trim());
-                     soyad = Convert.ToString(words[2].Trim());
-                     sicil = Convert.ToString(words[3].Trim());
-                     bolum = Convert.ToString(words[4].Trim());
+                     ad = words[1].Trim();
+                     soyad = words[2].Trim();
+                     sicil = words[3].Trim();
+                     bolum = words[4].Trim();
                     // Only the bolum column is inserted. The other parameters are added but are
                     // not referenced by this SQL text.
                     SqlCeCommand myCommand = new SqlCeCommand("INSERT INTO bolum(bolum) " +
@@ -225,14 +225,14 @@ namespace EVVOLIN
                     {
                         // A non-integer card number in field 0 throws FormatException out of the
                         // loop; the using above still closes the reader.
-                        myCommand.Parameters.AddWithValue("@kartno",Convert .ToInt32 ( words[0].Trim()));
+                        myCommand.Parameters.AddWithValue("@kartno",Convert.ToInt32(words[0].Trim()));
                         myCommand.Parameters.AddWithValue("@ad", ad );
                         myCommand.Parameters.AddWithValue("@soyad", soyad);
                         myCommand.Parameters.AddWithValue("@bolum", bolum );
                         myCommand.Parameters.AddWithValue("@tarih1",DateTime.Now);
                         myCommand.Parameters.AddWithValue("@tarih2",DateTime.Now.AddMonths(120));
                         myCommand.Parameters.AddWithValue("@kart_grup", "1");
-                        myCommand.Parameters.AddWithValue("@tanim", Convert.ToString(words[4].Trim()));
+                        myCommand.Parameters.AddWithValue("@tanim", words[4].Trim());
                         try
                         {
                           myCommand.ExecuteNonQuery();
@@ -253,7 +253,7 @@ namespace EVVOLIN
                     }
                     finally {
                         if (myCommand != null)
-                            ((IDisposable)myCommand).Dispose();
+                            myCommand.Dispose();
                     }
                     
                    
@@ -322,9 +322,9 @@ namespace EVVOLIN
         {
             try
             {
-                Microsoft. Office.Interop.Excel.Application excelApp = new Microsoft. Office.Interop.Excel.ApplicationClass();
+                Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
                 excelApp.Workbooks.Add(true);
-                Microsoft. Office.Interop.Excel.Worksheet wsht = (Microsoft. Office.Interop.Excel.Worksheet)excelApp.ActiveSheet;
+                Microsoft.Office.Interop.Excel.Worksheet wsht = (Microsoft.Office.Interop.Excel.Worksheet)excelApp.ActiveSheet;
                 excelApp.Visible = true;
 
                 int iRow = 2;
@@ -333,11 +333,11 @@ namespace EVVOLIN
 
                 if (textBox8.Text == "1")
                 {
-                    wsht.Cells[1, 1] = label8.Text.ToString().Substring(0, 38);
-                    wsht.Cells[1, 2] = label8.Text.ToString().Substring(40, 10);
-                    wsht.Cells[1, 3] = label8.Text.ToString().Substring(65, 10);
-                    wsht.Cells[1, 4] = label8.Text.ToString().Substring(90, 18);
-                    wsht.Cells[1, 5] = label8.Text.ToString().Substring(130, 15);
+                    wsht.Cells[1, 1] = label8.Text.Substring(0, 38);
+                    wsht.Cells[1, 2] = label8.Text.Substring(40, 10);
+                    wsht.Cells[1, 3] = label8.Text.Substring(65, 10);
+                    wsht.Cells[1, 4] = label8.Text.Substring(90, 18);
+                    wsht.Cells[1, 5] = label8.Text.Substring(130, 15);
 
                     for (int jj = 0; jj < listBox6.Items.Count; jj++)
                     {
@@ -351,11 +351,11 @@ namespace EVVOLIN
                 }
                 else if (textBox8.Text == "2")
                 {
-                    wsht.Cells[1, 1] = label8.Text.ToString().Substring(1, 20);
-                    wsht.Cells[1, 2] = label8.Text.ToString().Substring(40, 15);
-                    wsht.Cells[1, 3] = label8.Text.ToString().Substring(80, 27);
-                    wsht.Cells[1, 4] = label8.Text.ToString().Substring(110, 20);
-                    wsht.Cells[1, 5] = label8.Text.ToString().Substring(145, 10);
+                    wsht.Cells[1, 1] = label8.Text.Substring(1, 20);
+                    wsht.Cells[1, 2] = label8.Text.Substring(40, 15);
+                    wsht.Cells[1, 3] = label8.Text.Substring(80, 27);
+                    wsht.Cells[1, 4] = label8.Text.Substring(110, 20);
+                    wsht.Cells[1, 5] = label8.Text.Substring(145, 10);
 
                     for (int jj = 0; jj < listBox6.Items.Count; jj++)
                     {
@@ -369,13 +369,13 @@ namespace EVVOLIN
                 }
                 else if (textBox8.Text == "3")
                 {
-                    wsht.Cells[1, 1] = label8.Text.ToString().Substring(1, 20);
-                    wsht.Cells[1, 2] = label8.Text.ToString().Substring(38, 7);
-                    wsht.Cells[1, 3] = label8.Text.ToString().Substring(48, 15);
-                    wsht.Cells[1, 4] = label8.Text.ToString().Substring(93, 15);
-                    wsht.Cells[1, 5] = label8.Text.ToString().Substring(115, 10);
-                    wsht.Cells[1, 6] = label8.Text.ToString().Substring(130, 10);
-                    wsht.Cells[1, 7] = label8.Text.ToString().Substring(140, 10);
+                    wsht.Cells[1, 1] = label8.Text.Substring(1, 20);
+                    wsht.Cells[1, 2] = label8.Text.Substring(38, 7);
+                    wsht.Cells[1, 3] = label8.Text.Substring(48, 15);
+                    wsht.Cells[1, 4] = label8.Text.Substring(93, 15);
+                    wsht.Cells[1, 5] = label8.Text.Substring(115, 10);
+                    wsht.Cells[1, 6] = label8.Text.Substring(130, 10);
+                    wsht.Cells[1, 7] = label8.Text.Substring(140, 10);
                     for (int jj = 0; jj < listBox6.Items.Count; jj++)
                     {
                         wsht.Cells[iRow, 1] = listBox6.Items[jj].ToString().Substring(0, 20);
@@ -397,12 +397,12 @@ namespace EVVOLIN
                 {
 
                     // Report type 5 has no header in column 2.
-                    wsht.Cells[1, 1] = label8.Text.ToString().Substring(0, 12);
-                    wsht.Cells[1, 3] = label8.Text.ToString().Substring(40, 10);
-                    wsht.Cells[1, 4] = label8.Text.ToString().Substring(65, 10);
-                    wsht.Cells[1, 5] = label8.Text.ToString().Substring(90, 18);
-                    wsht.Cells[1, 6] = label8.Text.ToString().Substring(130, 15);
-                    wsht.Cells[1, 7] = label8.Text.ToString().Substring(150, 15);
+                    wsht.Cells[1, 1] = label8.Text.Substring(0, 12);
+                    wsht.Cells[1, 3] = label8.Text.Substring(40, 10);
+                    wsht.Cells[1, 4] = label8.Text.Substring(65, 10);
+                    wsht.Cells[1, 5] = label8.Text.Substring(90, 18);
+                    wsht.Cells[1, 6] = label8.Text.Substring(130, 15);
+                    wsht.Cells[1, 7] = label8.Text.Substring(150, 15);
                     // The loop is bounded by listBox6, but the rows are read from listBox5, so the
                     // two lists must hold the same number of items.
                     for (int jj = 0; jj < listBox6.Items.Count; jj++)

@@ -118,7 +118,7 @@ namespace EVVOLIN
 
             if (prsira == 0)
             {
-                strToPrint = System.Convert.ToString("                                                               " + label133.Text) + "                                 " + System.DateTime.Now;
+                strToPrint = "                                                               " + label133.Text + "                                 " + System.DateTime.Now;
                 yPos = topMargin + (count * printFont.GetHeight(e.Graphics));
                 e.Graphics.DrawString(strToPrint, printFont, System.Drawing.Brushes.Black, leftMargin, yPos);
                 count++;
@@ -127,7 +127,7 @@ namespace EVVOLIN
                 e.Graphics.DrawString(strToPrint, printFont, System.Drawing.Brushes.Black, leftMargin, yPos);
                 count++;
             }
-            strToPrint = System.Convert.ToString(label8.Text);
+            strToPrint = label8.Text;
             yPos = topMargin + (count * printFont.GetHeight(e.Graphics));
             e.Graphics.DrawString(strToPrint, printFont, System.Drawing.Brushes.Black, leftMargin, yPos);
             count++;
@@ -416,7 +416,7 @@ namespace EVVOLIN
                                     carpar1 = System.Convert.ToDateTime(read[3]);
                                     ginilik = 1;
                                     saatt = carpar1 - carpar2; say++;
-                                    ad_soyad = System.Convert.ToString(read[1] + " " + read[2]);
+                                    ad_soyad = read[1] + " " + read[2];
                                     bol = System.Convert.ToString(read[5]);
                                     if (read[6].ToString() == "") { ucret = 0; }
                                     else

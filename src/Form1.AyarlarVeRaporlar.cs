@@ -290,8 +290,8 @@ namespace EVVOLIN
                         // never runs past the end. Names longer than 20 characters are truncated,
                         // which keeps the columns under label8 aligned.
                         listBox6.Items.Add(
-                            Convert.ToString(r[1] + " " + r[2] + "                     ").Substring(0, 20) + "  " +
-                                Convert.ToString(k22.ToString(format_kart) + "              ").Substring(0, 14) +
+                            (r[1] + " " + r[2] + "                     ").Substring(0, 20) + "  " +
+                                (k22.ToString(format_kart) + "              ").Substring(0, 14) +
                                 r[3].ToString().PadRight(10) + "  " +
                                 r[4].ToString().PadRight(25) + "  " +
                                 Convert.ToString(r[5]).PadRight(10));
@@ -435,16 +435,16 @@ namespace EVVOLIN
                         dtX = Convert.ToDateTime(r[7]);
                         ss2 = Convert.ToString(dtX).Substring(0, 10);
 
-                        listBox6.Items.Add(Convert.ToString(r[1] + " " + r[2] + "                     ").Substring(0, 20) + "  " +
-                                Convert.ToString(k22.ToString(format_kart) + "              ").Substring(0, 14) +
+                        listBox6.Items.Add((r[1] + " " + r[2] + "                     ").Substring(0, 20) + "  " +
+                                (k22.ToString(format_kart) + "              ").Substring(0, 14) +
                                 r[3].ToString().PadRight(10) + "  " +
                                 r[4].ToString().PadRight(25) + "  " +
                                 ss1 + " " + ss2 + " ");
 
                         listBox5.Items.Add(
-                            Convert.ToString(r[1] + "                     ").Substring(0, 20) +
-                            Convert.ToString(r[2] + "                     ").Substring(0, 20) + "  " +
-                                    Convert.ToString(k22.ToString(format_kart) + "              ").Substring(0, 14) +
+                            (r[1] + "                     ").Substring(0, 20) +
+                            (r[2] + "                     ").Substring(0, 20) + "  " +
+                                    (k22.ToString(format_kart) + "              ").Substring(0, 14) +
                                     r[3].ToString().PadRight(10) + "  " +
                                     r[4].ToString().PadRight(25) + "  " +
                                     ss1 + " " + ss2 + " ");
@@ -829,9 +829,9 @@ namespace EVVOLIN
                                 dk = k1 - k2;
 
                                 listBox6.Items.Add(
-                                    Convert.ToString(r[1] + " " + r[2] + "                     ").Substring(0, 20) + " " +
+                                    (r[1] + " " + r[2] + "                     ").Substring(0, 20) + " " +
                                     k22.ToString(format_kart) + "  " +
-                                        Convert.ToString(r[5] + "                     ").Substring(0, 20) + " " +
+                                        (r[5] + "                     ").Substring(0, 20) + " " +
                                         r[3].ToString().Substring(0, 10) + "   " +
                                     Convert.ToString(k2).Substring(11, 5) + "   " +
                                         Convert.ToString(k1).Substring(11, 5) + "  " +

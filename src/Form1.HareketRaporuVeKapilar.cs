@@ -450,7 +450,7 @@ namespace EVVOLIN
                   {
                      k_kapi25 = Convert.ToInt16(this.dataGridView8[1, i].Value);
                   }
-                  k_kapino = k_kapino + Convert.ToString("," + Convert.ToInt16(this.dataGridView8[1, i].Value));
+                  k_kapino = k_kapino + "," + Convert.ToInt16(this.dataGridView8[1, i].Value);
                   using (SqlCeCommand cmdgk = new SqlCeCommand("SELECT giris_id,giris_rd,cikis_id,cikis_rd FROM kapi where kapi = @kapi ", theConnection))
                   {
                      cmdgk.Parameters.AddWithValue("@kapi", k_ks);
@@ -517,7 +517,7 @@ namespace EVVOLIN
                   k_k_kartno = Convert.ToInt64(dr[0].ToString());
                   kartzaman = Convert.ToDateTime(dr[1]);
                   k_zaman1 = Convert.ToString(kartzaman).Substring(0, 19);
-                  listBox6.Items.Add(k_zaman1 + "  " + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + " " + (Convert.ToString(dr[5]) + "                         ").Substring(0, 20) + " " + Convert.ToString(k_k_kartno.ToString(k_kapi) + "              ").Substring(0, 14) + (Convert.ToString(dr[9]) + "               ").Substring(0, 15));
+                  listBox6.Items.Add(k_zaman1 + "  " + (dr[2] + " " + dr[3] + "                    ").Substring(0, 20) + " " + (Convert.ToString(dr[5]) + "                         ").Substring(0, 20) + " " + (k_k_kartno.ToString(k_kapi) + "              ").Substring(0, 14) + (Convert.ToString(dr[9]) + "               ").Substring(0, 15));
                   sayac++;
 
                }

@@ -84,11 +84,11 @@ namespace EVVOLIN
 						{
 							adres="0"+adres;
 						}
-					    a=Convert.ToByte(Convert.ToInt16(adres.Substring(0,2),16));
-					    b=Convert.ToByte(Convert.ToInt16(adres.Substring(2,2),16));
-					    c=Convert.ToByte(Convert.ToInt16(adres.Substring(4,2),16));
-					    d=Convert.ToByte(Convert.ToInt16(adres.Substring(6,2),16));
-					    xor=Convert.ToByte(Convert.ToInt16(adres.Substring(8,2),16));
+					    a=Convert.ToByte(adres.Substring(0,2), 16);
+					    b=Convert.ToByte(adres.Substring(2,2), 16);
+					    c=Convert.ToByte(adres.Substring(4,2), 16);
+					    d=Convert.ToByte(adres.Substring(6,2), 16);
+					    xor=Convert.ToByte(adres.Substring(8,2), 16);
 					    
 					    
 				         // Bytes 0 and 1 are the frame header. The bulk upload sends 0x09 instead
@@ -315,7 +315,7 @@ namespace EVVOLIN
 					     {
 					     	// Turkish letters are folded to ASCII so each one fits in one byte.
 					     	// Any other character above 255 makes Convert.ToByte throw.
-					     	char cc=Convert.ToChar(tt.Substring(g,1));
+					     	char cc=tt[g];
 					     	if(cc=='ğ') cc='g';
 							if(cc=='Ğ') cc='G';
 						    if(cc=='İ') cc='I';
@@ -347,7 +347,7 @@ namespace EVVOLIN
 					     // first.
 					     for (e=193;e<209;e++)
 					     {
-					     	char cc=Convert.ToChar(tt.Substring(g,1));
+					     	char cc=tt[g];
 					     	if(cc=='ğ') cc='g';
 							if(cc=='Ğ') cc='G';
 						    if(cc=='İ') cc='I';
@@ -527,11 +527,11 @@ namespace EVVOLIN
 						{
 							adres="0"+adres;
 						}
-					a=Convert.ToByte(Convert.ToInt16(adres.Substring(0,2),16));
-					b=Convert.ToByte(Convert.ToInt16(adres.Substring(2,2),16));
-					c=Convert.ToByte(Convert.ToInt16(adres.Substring(4,2),16));
-					d=Convert.ToByte(Convert.ToInt16(adres.Substring(6,2),16));
-					xor=Convert.ToByte(Convert.ToInt16(adres.Substring(8,2),16));
+					a=Convert.ToByte(adres.Substring(0,2), 16);
+					b=Convert.ToByte(adres.Substring(2,2), 16);
+					c=Convert.ToByte(adres.Substring(4,2), 16);
+					d=Convert.ToByte(adres.Substring(6,2), 16);
+					xor=Convert.ToByte(adres.Substring(8,2), 16);
 					Int64 tur=Convert.ToInt64(myReader[5].ToString());
 					
 				     ethtx511[0]= 0x18;
@@ -753,7 +753,7 @@ namespace EVVOLIN
 			    
 				     for (i1=177;i1<193;i1++)
 				     {
-				     	char cc=Convert.ToChar(tt.Substring(g,1));
+				     	char cc=tt[g];
 				     	if(cc=='ğ') cc='g';
 						if(cc=='Ğ') cc='G';
 					    if(cc=='İ') cc='I';
@@ -782,7 +782,7 @@ namespace EVVOLIN
 			         g=0;
 				     for (i1=193;i1<209;i1++)
 				     {
-				     	char cc=Convert.ToChar(tt.Substring(g,1));
+				     	char cc=tt[g];
 				     	if(cc=='ğ') cc='g';
 						if(cc=='Ğ') cc='G';
 					    if(cc=='İ') cc='I';

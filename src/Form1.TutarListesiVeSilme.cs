@@ -307,9 +307,9 @@ namespace EVVOLIN
                                 // held before has already been passed to the query.
                                 ilk = Convert.ToDateTime(dataReader2[3]);
                                 ses = 1;
-                                TimeSpan span = (TimeSpan)(ilk - sm);
+                                TimeSpan span = ilk - sm;
                                 say++;
-                                adpers = Convert.ToString(dataReader2[1] + " " + dataReader2[2]);
+                                adpers = dataReader2[1] + " " + dataReader2[2];
                                 // The wage and the name are taken from the row that closes a pair.
                                 // An empty wage counts as 0, which prices that card's excess at 0.
                                 if (dataReader2[6].ToString() == "")
@@ -592,11 +592,11 @@ namespace EVVOLIN
                 {
                     kartid = "0" + kartid;
                 }
-                kar1 = Convert.ToByte(Convert.ToInt16(kartid.Substring(0, 2), 16));
-                kar2 = Convert.ToByte(Convert.ToInt16(kartid.Substring(2, 2), 16));
-                kar3 = Convert.ToByte(Convert.ToInt16(kartid.Substring(4, 2), 16));
-                kar4 = Convert.ToByte(Convert.ToInt16(kartid.Substring(6, 2), 16));
-                kar5 = Convert.ToByte(Convert.ToInt16(kartid.Substring(8, 2), 16));
+                kar1 = Convert.ToByte(kartid.Substring(0, 2), 16);
+                kar2 = Convert.ToByte(kartid.Substring(2, 2), 16);
+                kar3 = Convert.ToByte(kartid.Substring(4, 2), 16);
+                kar4 = Convert.ToByte(kartid.Substring(6, 2), 16);
+                kar5 = Convert.ToByte(kartid.Substring(8, 2), 16);
 
                 ethtx9[0] = 25;
                 ethtx9[1] = kar1;
@@ -701,11 +701,11 @@ namespace EVVOLIN
                 {
                     kartid = "0" + kartid;
                 }
-                kar1 = Convert.ToByte(Convert.ToInt16(kartid.Substring(0, 2), 16));
-                kar2 = Convert.ToByte(Convert.ToInt16(kartid.Substring(2, 2), 16));
-                kar3 = Convert.ToByte(Convert.ToInt16(kartid.Substring(4, 2), 16));
-                kar4 = Convert.ToByte(Convert.ToInt16(kartid.Substring(6, 2), 16));
-                kar5 = Convert.ToByte(Convert.ToInt16(kartid.Substring(8, 2), 16));
+                kar1 = Convert.ToByte(kartid.Substring(0, 2), 16);
+                kar2 = Convert.ToByte(kartid.Substring(2, 2), 16);
+                kar3 = Convert.ToByte(kartid.Substring(4, 2), 16);
+                kar4 = Convert.ToByte(kartid.Substring(6, 2), 16);
+                kar5 = Convert.ToByte(kartid.Substring(8, 2), 16);
 
                 ethtx9[0] = 24;
                 ethtx9[1] = 33;

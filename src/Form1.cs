@@ -211,7 +211,7 @@ namespace EVVOLIN
                     while (dr.Read())
                     {
                         listBox6.Items.Add(Convert.ToString(Convert.ToDateTime(dr[1])).Substring(0, 19) + "  " +
-                            Convert.ToString(Convert.ToInt64(dr[0]).ToString(format_kart) + "              ").Substring(0, 14) +
+                            (Convert.ToInt64(dr[0]).ToString(format_kart) + "              ").Substring(0, 14) +
                             Convert.ToString(dr[2]).PadRight(10) + Convert.ToString(dr[3]));
                         sayac++;
                     }
