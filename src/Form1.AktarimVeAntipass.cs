@@ -150,7 +150,7 @@ namespace EVVOLIN
                     return;
                 }
 
-                int selectedRowCount = dataGridView16.CurrentRow.Index;
+                int selectedRowIndex = dataGridView16.CurrentRow.Index;
                 using (SqlCeConnection myConnection = new SqlCeConnection(conString))
                 {
                     myConnection.Open();
@@ -158,7 +158,7 @@ namespace EVVOLIN
                     {
                         // Column 0 of the row holds the kapi key, and every record matching that
                         // key is removed.
-                        myCommand.Parameters.AddWithValue("@kapi", dataGridView16[0, selectedRowCount].Value);
+                        myCommand.Parameters.AddWithValue("@kapi", dataGridView16[0, selectedRowIndex].Value);
                         try
                         {
                             myCommand.ExecuteNonQuery();
@@ -174,7 +174,7 @@ namespace EVVOLIN
                     }
                     myConnection.Close();
                 }
-                dataGridView16.Rows.RemoveAt(selectedRowCount);
+                dataGridView16.Rows.RemoveAt(selectedRowIndex);
             }
         }
 

@@ -238,53 +238,53 @@ namespace EVVOLIN
                 hesapla = 0;
                 long ka_no;
                 long ka_no_in = 0;
-                long gnm_in = 0;
-                long gml_in = 0;
-                string blmm = "";
-                int isim_in = 0;
+                long kart_grup = 0;
+                long k_kartno = 0;
+                string k_bolum = "";
+                int k_id = 0;
                 int gid_in = 0;
                 int grd_in = 0;
                 int cid_in = 0;
                 int crd_in = 0;
-                int kpsy_in = 0;
-                int olay_in = 0;
+                int k_kapi = 0;
+                int kapi_say = 0;
 
                 for (int r = 0; r < dataGridView9.RowCount; r++)
                 {
                     if ((Convert.ToBoolean(dataGridView9[0, r].Value) == true) && dataGridView9[1, r].Value != null)
                     {
-                        isim_in = Convert.ToInt16(dataGridView9[1, r].Value);
+                        k_id = Convert.ToInt16(dataGridView9[1, r].Value);
                     }
                 }
                 for (int r = 0; r < dataGridView10.RowCount; r++)
                 {
                     if ((Convert.ToBoolean(dataGridView10[0, r].Value) == true) && dataGridView10[1, r].Value != null)
                     {
-                        gml_in = Convert.ToInt64(dataGridView10[1, r].Value);
+                        k_kartno = Convert.ToInt64(dataGridView10[1, r].Value);
                     }
                 }
                 for (int r = 0; r < dataGridView11.RowCount; r++)
                 {
                     if ((Convert.ToBoolean(dataGridView11[0, r].Value) == true) && dataGridView11[1, r].Value != null)
                     {
-                        gnm_in = Convert.ToInt64(dataGridView11[1, r].Value);
+                        kart_grup = Convert.ToInt64(dataGridView11[1, r].Value);
                     }
                 }
                 for (int r = 0; r < dataGridView12.RowCount; r++)
                 {
                     if ((Convert.ToBoolean(dataGridView12[0, r].Value) == true) && dataGridView12[1, r].Value != null)
                     {
-                        blmm = Convert.ToString(dataGridView12[1, r].Value);
+                        k_bolum = Convert.ToString(dataGridView12[1, r].Value);
                     }
                 }
                 for (int r = 0; r < dataGridView8.RowCount; r++)
                 {    //kontrol hareketi bulunacak kapı tanımı var ise
                     if ((Convert.ToBoolean(dataGridView8[0, r].Value) == true) && dataGridView8[1, r].Value != null)
                     {
-                        kpsy_in = Convert.ToInt16(dataGridView8[1, r].Value);
+                        k_kapi = Convert.ToInt16(dataGridView8[1, r].Value);
                         using (SqlCeCommand objCmd1 = new SqlCeCommand("SELECT giris_id,giris_rd,cikis_id,cikis_rd FROM kapi where kapi = @kapi  ", bgl))
                         {
-                            objCmd1.Parameters.AddWithValue("@kapi", kpsy_in);
+                            objCmd1.Parameters.AddWithValue("@kapi", k_kapi);
                             using (SqlCeDataReader read = objCmd1.ExecuteReader())
                             {
                                 while (read.Read())
@@ -304,7 +304,7 @@ namespace EVVOLIN
                     {
                         while (read2.Read())
                         {
-                            olay_in = Convert.ToInt16(read2[0].ToString());
+                            kapi_say = Convert.ToInt16(read2[0].ToString());
                         }
                     }
                 }
@@ -331,18 +331,18 @@ namespace EVVOLIN
                 top = System.Convert.ToDateTime("00:00", EnglishCulture) - System.Convert.ToDateTime("00:00", EnglishCulture);
                 using (SqlCeCommand objCmd = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik,r.fonk FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@k_id=0 or term_id=@k_id) and tarih >= @tarih1 and tarih <= @tarih2 and(@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  (r_termid=term_id and r_id=reader_id)  and (@kapi_say=0 or (r.gir_cik in (1,2) and (@k_kapi=0 or ((@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id)))))  order by ad,soyad,kartno,tarih", bgl))
                 {
-                    objCmd.Parameters.AddWithValue("@kartno", gml_in);
+                    objCmd.Parameters.AddWithValue("@kartno", k_kartno);
                     objCmd.Parameters.AddWithValue("@tarih1", basla);
                     objCmd.Parameters.AddWithValue("@tarih2", bitir);
-                    objCmd.Parameters.AddWithValue("@k_id", isim_in);
-                    objCmd.Parameters.AddWithValue("@k_bolum", blmm);
-                    objCmd.Parameters.AddWithValue("@kart_grup", gnm_in);
-                    objCmd.Parameters.AddWithValue("@k_kapi", kpsy_in);
+                    objCmd.Parameters.AddWithValue("@k_id", k_id);
+                    objCmd.Parameters.AddWithValue("@k_bolum", k_bolum);
+                    objCmd.Parameters.AddWithValue("@kart_grup", kart_grup);
+                    objCmd.Parameters.AddWithValue("@k_kapi", k_kapi);
                     objCmd.Parameters.AddWithValue("@k_girisid", gid_in);
                     objCmd.Parameters.AddWithValue("@k_girisrd", grd_in);
                     objCmd.Parameters.AddWithValue("@k_cikisid", cid_in);
                     objCmd.Parameters.AddWithValue("@k_cikisrd", crd_in);
-                    objCmd.Parameters.AddWithValue("@kapi_say", olay_in);
+                    objCmd.Parameters.AddWithValue("@kapi_say", kapi_say);
 
                     using (SqlCeDataReader read = objCmd.ExecuteReader())
                     {
@@ -397,7 +397,7 @@ namespace EVVOLIN
                                 zaman = System.Convert.ToDateTime(read[3]);
                             }
                             int oky = 0;
-                            if (olay_in == 0)
+                            if (kapi_say == 0)
                             {
                                 if (System.Convert.ToString(read[9]) == "GIRIS") { oky = 1; }
                                 else if (System.Convert.ToString(read[9]) == "CIKIS") { oky = 2; }

@@ -28,32 +28,32 @@ namespace EVVOLIN
             if (textBox6.Text == "")
                 textBox6.Text = "1";
 
-            long k0, k1;
-            double k2;
+            long sayi, sure;
+            double katsayi;
 
-            k0 = 0; k1 = 0; k2 = 0;
+            sayi = 0; sure = 0; katsayi = 0;
 
             using (SqlCeConnection con = new SqlCeConnection(conString))
             {
                 con.Open();
 
-                string k10;
-                k10 = textBox3.Text;
+                string sirket;
+                sirket = textBox3.Text;
 
                 // Convert.ToInt32 throws on text that is not a whole number. The save then stops
                 // with a message, before any database write happens.
                 try
                 {
                     if (textBox5.Text != "")
-                        k0 = Convert.ToInt32(textBox5.Text);
+                        sayi = Convert.ToInt32(textBox5.Text);
 
                     if (textBox4.Text != "")
-                        k1 = Convert.ToInt32(textBox4.Text);
+                        sure = Convert.ToInt32(textBox4.Text);
 
                     // The coefficient is parsed with the current culture's decimal separator, so "1,5"
                     // and "1.5" read differently depending on regional settings.
                     if (textBox6.Text != "")
-                        k2 = Convert.ToDouble(textBox6.Text);
+                        katsayi = Convert.ToDouble(textBox6.Text);
                 }
                 catch (FormatException)
                 {
@@ -67,22 +67,22 @@ namespace EVVOLIN
                 using (SqlCeCommand cmd = new SqlCeCommand(insertString, con))
                 {
 
-                    cmd.Parameters.AddWithValue("@sirket", k10);
+                    cmd.Parameters.AddWithValue("@sirket", sirket);
 
                     if (textBox5.Text == "")
                         cmd.Parameters.AddWithValue("@sayi", "");
                     else
-                        cmd.Parameters.AddWithValue("@sayi", k0);
+                        cmd.Parameters.AddWithValue("@sayi", sayi);
 
                     if (textBox4.Text == "")
                         cmd.Parameters.AddWithValue("@sure", "");
                     else
-                        cmd.Parameters.AddWithValue("@sure", k1);
+                        cmd.Parameters.AddWithValue("@sure", sure);
 
                     if (textBox6.Text == "")
                         cmd.Parameters.AddWithValue("@katsayi", "");
                     else
-                        cmd.Parameters.AddWithValue("@katsayi", k2);
+                        cmd.Parameters.AddWithValue("@katsayi", katsayi);
 
                     try
                     {
@@ -101,10 +101,10 @@ namespace EVVOLIN
                             string updateString = @"UPDATE bilgi SET  sirket = @sirket , sure = @sure , sayi = @sayi , katsayi = @katsayi";
                             using (SqlCeCommand cmd1 = new SqlCeCommand(updateString, con))
                             {
-                                cmd1.Parameters.AddWithValue("@sirket", k10);
-                                cmd1.Parameters.AddWithValue("@sayi", k0);
-                                cmd1.Parameters.AddWithValue("@sure", k1);
-                                cmd1.Parameters.AddWithValue("@katsayi", k2);
+                                cmd1.Parameters.AddWithValue("@sirket", sirket);
+                                cmd1.Parameters.AddWithValue("@sayi", sayi);
+                                cmd1.Parameters.AddWithValue("@sure", sure);
+                                cmd1.Parameters.AddWithValue("@katsayi", katsayi);
                                 try
                                 {
                                     cmd1.ExecuteNonQuery();
@@ -190,7 +190,7 @@ namespace EVVOLIN
                 dt1 = dateTimePicker6.Value;
                 dt2 = dateTimePicker7.Value;
 
-                int k3, k4;
+                int sayac, sayac_top;
 
                 string format_kart = "00000";
 
@@ -214,13 +214,13 @@ namespace EVVOLIN
                     case "13": format_kart = "0000000000000"; break;
                 }
 
-                k3 = 0; k4 = 0;
+                sayac = 0; sayac_top = 0;
 
-                long k22, k20, k21;
-                string k12;
-                int k10;
+                long kartno, kart_grup, k_kartno;
+                string k_bolum;
+                int k_id;
 
-                k10 = 0;
+                k_id = 0;
 
                 // Only the last checked row with a value counts. The CurrentCellChanged handlers
                 // keep at most one row checked per grid.
@@ -230,40 +230,40 @@ namespace EVVOLIN
                     {
                         // Convert.ToInt16 throws when the value is above 32767.
                         if (dataGridView9[1, k9].Value != null)
-                            k10 = Convert.ToInt16(dataGridView9[1, k9].Value);
+                            k_id = Convert.ToInt16(dataGridView9[1, k9].Value);
                     }
                 }
 
-                k21 = 0;
+                k_kartno = 0;
 
                 for (int k9 = 0; k9 < dataGridView10.RowCount; k9++)
                 {
                     if (Convert.ToBoolean(dataGridView10[0, k9].Value) == true)
                     {
                         if (dataGridView10[1, k9].Value != null)
-                            k21 = Convert.ToInt64(dataGridView10[1, k9].Value);
+                            k_kartno = Convert.ToInt64(dataGridView10[1, k9].Value);
                     }
                 }
 
-                k20 = 0;
+                kart_grup = 0;
  
                 for (int k9 = 0; k9 < dataGridView11.RowCount; k9++)
                 {
                     if (Convert.ToBoolean(dataGridView11[0, k9].Value) == true)
                     {
                         if (dataGridView11[1, k9].Value != null)
-                            k20 = Convert.ToInt64(dataGridView11[1, k9].Value);
+                            kart_grup = Convert.ToInt64(dataGridView11[1, k9].Value);
                     }
                 }
 
-                k12 = "";
+                k_bolum = "";
 
                 for (int k9 = 0; k9 < dataGridView12.RowCount; k9++)
                 {
                     if (Convert.ToBoolean(dataGridView12[0, k9].Value) == true)
                     {
                         if (dataGridView12[1, k9].Value != null)
-                            k12 = Convert.ToString(dataGridView12[1, k9].Value);
+                            k_bolum = Convert.ToString(dataGridView12[1, k9].Value);
                     }
                 }
 
@@ -274,44 +274,44 @@ namespace EVVOLIN
                     "SELECT kartno,ad,soyad,sicil,bolum,saat_ucret FROM kartlar where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 order by ad,soyad,kartno", con))
                 {
 
-                    cmd5.Parameters.AddWithValue("@kartno", k21);
+                    cmd5.Parameters.AddWithValue("@kartno", k_kartno);
                     cmd5.Parameters.AddWithValue("@tarih1", dt1);
                     cmd5.Parameters.AddWithValue("@tarih2", dt2);
-                    cmd5.Parameters.AddWithValue("@k_id", k10);
-                    cmd5.Parameters.AddWithValue("@k_bolum", k12);
-                    cmd5.Parameters.AddWithValue("@kart_grup", k20);
+                    cmd5.Parameters.AddWithValue("@k_id", k_id);
+                    cmd5.Parameters.AddWithValue("@k_bolum", k_bolum);
+                    cmd5.Parameters.AddWithValue("@kart_grup", kart_grup);
                     SqlCeDataReader r = cmd5.ExecuteReader();
 
                     while (r.Read())
                     {
-                        k22 = Convert.ToInt64(r[0].ToString());                        
+                        kartno = Convert.ToInt64(r[0].ToString());                        
 
                         // The name is padded with 21 spaces before Substring(0, 20), so the cut
                         // never runs past the end. Names longer than 20 characters are truncated,
                         // which keeps the columns under label8 aligned.
                         listBox6.Items.Add(
                             (r[1] + " " + r[2] + "                     ").Substring(0, 20) + "  " +
-                                (k22.ToString(format_kart) + "              ").Substring(0, 14) +
+                                (kartno.ToString(format_kart) + "              ").Substring(0, 14) +
                                 r[3].ToString().PadRight(10) + "  " +
                                 r[4].ToString().PadRight(25) + "  " +
                                 Convert.ToString(r[5]).PadRight(10));
 
-                        k3 += 1;
+                        sayac += 1;
                     }
 
-                    // k4 holds the number of cards listed. When it is 0, the list is replaced by
+                    // sayac_top holds the number of cards listed. When it is 0, the list is replaced by
                     // the hint text below.
-                    k4 += k3;
+                    sayac_top += sayac;
                 }
                 con.Close();
 
                 listBox6.Items.Add("=======================================================================");
                 listBox6.Items.Add("     ");
-                listBox6.Items.Add("Toplam Kart Sayısı= " + k4);
+                listBox6.Items.Add("Toplam Kart Sayısı= " + sayac_top);
                 listBox6.Items.Add("     ");
                 listBox6.Items.Add("=======================================================================");
 
-                if (k4 == 0)
+                if (sayac_top == 0)
                 {
                     // button5_MouseDown compares against this exact hint text to detect an empty
                     // report, so the two strings must stay identical.
@@ -339,7 +339,7 @@ namespace EVVOLIN
                 dt1 = dateTimePicker6.Value;
                 dt2 = dateTimePicker7.Value;
 
-                int k3, k4;
+                int sayac, sayac_top;
 
                 string format_kart = "00000";
 
@@ -360,53 +360,53 @@ namespace EVVOLIN
                     case "13": format_kart = "0000000000000"; break;
                 }
 
-                k3 = 0; k4 = 0;
+                sayac = 0; sayac_top = 0;
 
-                long k22, k20, k21;
-                string k12;
-                int k10;
+                long kartno, kart_grup, k_kartno;
+                string k_bolum;
+                int k_id;
 
-                k10 = 0;
+                k_id = 0;
 
                 for (int k9 = 0; k9 < dataGridView9.RowCount; k9++)
                 {
                     if (Convert.ToBoolean(dataGridView9[0, k9].Value) == true)
                     {
                         if (dataGridView9[1, k9].Value != null)
-                            k10 = Convert.ToInt16(dataGridView9[1, k9].Value);
+                            k_id = Convert.ToInt16(dataGridView9[1, k9].Value);
                     }
                 }
 
-                k21 = 0;
+                k_kartno = 0;
 
                 for (int k9 = 0; k9 < dataGridView10.RowCount; k9++)
                 {
                     if (Convert.ToBoolean(dataGridView10[0, k9].Value) == true)
                     {
                         if (dataGridView10[1, k9].Value != null)
-                            k21 = Convert.ToInt64(dataGridView10[1, k9].Value);
+                            k_kartno = Convert.ToInt64(dataGridView10[1, k9].Value);
                     }
                 }
 
-                k20 = 0;
+                kart_grup = 0;
 
                 for (int k9 = 0; k9 < dataGridView11.RowCount; k9++)
                 {
                     if (Convert.ToBoolean(dataGridView11[0, k9].Value) == true)
                     {
                         if (dataGridView11[1, k9].Value != null)
-                            k20 = Convert.ToInt64(dataGridView11[1, k9].Value);
+                            kart_grup = Convert.ToInt64(dataGridView11[1, k9].Value);
                     }
                 }
 
-                k12 = "";
+                k_bolum = "";
 
                 for (int k9 = 0; k9 < dataGridView12.RowCount; k9++)
                 {
                     if (Convert.ToBoolean(dataGridView12[0, k9].Value) == true)
                     {
                         if (dataGridView12[1, k9].Value != null)
-                            k12 = Convert.ToString(dataGridView12[1, k9].Value);
+                            k_bolum = Convert.ToString(dataGridView12[1, k9].Value);
                     }
                 }
 
@@ -414,17 +414,17 @@ namespace EVVOLIN
                     "SELECT kartno,ad,soyad,sicil,bolum,saat_ucret,tarih1,tarih2 FROM kartlar where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 order by ad,soyad,kartno", con))
                 {
 
-                    cmd.Parameters.AddWithValue("@kartno", k21);
+                    cmd.Parameters.AddWithValue("@kartno", k_kartno);
                     cmd.Parameters.AddWithValue("@tarih1", dt1);
                     cmd.Parameters.AddWithValue("@tarih2", dt2);
-                    cmd.Parameters.AddWithValue("@k_id", k10);
-                    cmd.Parameters.AddWithValue("@k_bolum", k12);
-                    cmd.Parameters.AddWithValue("@kart_grup", k20);
+                    cmd.Parameters.AddWithValue("@k_id", k_id);
+                    cmd.Parameters.AddWithValue("@k_bolum", k_bolum);
+                    cmd.Parameters.AddWithValue("@kart_grup", kart_grup);
                     SqlCeDataReader r = cmd.ExecuteReader();
 
                     while (r.Read())
                     {
-                        k22 = Convert.ToInt64(r[0].ToString());                       
+                        kartno = Convert.ToInt64(r[0].ToString());                       
 
                         dtX = Convert.ToDateTime(r[6]);
                         // The first 10 characters of the culture-formatted DateTime are taken as
@@ -436,7 +436,7 @@ namespace EVVOLIN
                         ss2 = Convert.ToString(dtX).Substring(0, 10);
 
                         listBox6.Items.Add((r[1] + " " + r[2] + "                     ").Substring(0, 20) + "  " +
-                                (k22.ToString(format_kart) + "              ").Substring(0, 14) +
+                                (kartno.ToString(format_kart) + "              ").Substring(0, 14) +
                                 r[3].ToString().PadRight(10) + "  " +
                                 r[4].ToString().PadRight(25) + "  " +
                                 ss1 + " " + ss2 + " ");
@@ -444,25 +444,25 @@ namespace EVVOLIN
                         listBox5.Items.Add(
                             (r[1] + "                     ").Substring(0, 20) +
                             (r[2] + "                     ").Substring(0, 20) + "  " +
-                                    (k22.ToString(format_kart) + "              ").Substring(0, 14) +
+                                    (kartno.ToString(format_kart) + "              ").Substring(0, 14) +
                                     r[3].ToString().PadRight(10) + "  " +
                                     r[4].ToString().PadRight(25) + "  " +
                                     ss1 + " " + ss2 + " ");
 
-                        k3 += 1;
+                        sayac += 1;
                     }
 
-                    k4 += k3;
+                    sayac_top += sayac;
                 }
                 con.Close();
 
                 listBox6.Items.Add("=======================================================================");
                 listBox6.Items.Add("     ");
-                listBox6.Items.Add("Toplam Kart Sayısı= " + k4);
+                listBox6.Items.Add("Toplam Kart Sayısı= " + sayac_top);
                 listBox6.Items.Add("     ");
                 listBox6.Items.Add("=======================================================================");
 
-                if (k4 == 0)
+                if (sayac_top == 0)
                 {
                     listBox6.Items.Clear();
                     listBox6.Items.Add("");
@@ -607,22 +607,22 @@ namespace EVVOLIN
 
                 dt2 = dateTimePicker7.Value;
 
-                int k3, k4;
+                int sayac, sayac_top;
 
                 string format_kart = "00000";
 
-                k3 = 0; k4 = 0;
+                sayac = 0; sayac_top = 0;
 
-                long k22, k20, k21;
-                string k12;
-                int k10, k11;
+                long kartno, kart_grup, k_kartno;
+                string k_bolum;
+                int k_id, ilk_kayit;
 
-                k22 = 0; 
-                   DateTime k2 = Convert.ToDateTime("00:00"), k1 = Convert.ToDateTime("00:00");
+                kartno = 0; 
+                   DateTime giris = Convert.ToDateTime("00:00"), cikis = Convert.ToDateTime("00:00");
 
                 TimeSpan dk;
 
-                int k6 = 0, k7;
+                int beklenen = 0, yon;
 
                 switch (textBox152.Text)
                 {
@@ -641,68 +641,68 @@ namespace EVVOLIN
                     case "13": format_kart = "0000000000000"; break;
                 }
 
-                k3 = 0; k4 = 0;
+                sayac = 0; sayac_top = 0;
 
-                int k25, k24;
-                long k23;
+                int k_kapi, kapi_say;
+                long onceki_kartno;
 
-                k23 = 0; k24 = 0; k25 = 0;
+                onceki_kartno = 0; kapi_say = 0; k_kapi = 0;
 
-                k22 = 0;
-                k20 = 0;
-                k21 = 0;
-                k12 = "";
-                k10 = 0;
-                k11 = 0;
+                kartno = 0;
+                kart_grup = 0;
+                k_kartno = 0;
+                k_bolum = "";
+                k_id = 0;
+                ilk_kayit = 0;
 
-                int k13 = 0, k15 = 0, k17 = 0, k19 = 0;
+                int k_girisid = 0, k_girisrd = 0, k_cikisid = 0, k_cikisrd = 0;
 
-                k6 = 0;
-                k10 = 0;
+                beklenen = 0;
+                k_id = 0;
 
                 for (int k9 = 0; k9 < dataGridView9.RowCount; k9++)
                 {
                     if (Convert.ToBoolean(dataGridView9[0, k9].Value) == true)
                     {
                         if (dataGridView9[1, k9].Value != null)
-                            k10 = Convert.ToInt16(dataGridView9[1, k9].Value);
+                            k_id = Convert.ToInt16(dataGridView9[1, k9].Value);
                     }
                 }
 
-                k21 = 0;
+                k_kartno = 0;
 
                 for (int k9 = 0; k9 < dataGridView10.RowCount; k9++)
                 {
                     if (Convert.ToBoolean(dataGridView10[0, k9].Value) == true)
                     {
                         if (dataGridView10[1, k9].Value != null)
-                            k21 = Convert.ToInt64(dataGridView10[1, k9].Value);
+                            k_kartno = Convert.ToInt64(dataGridView10[1, k9].Value);
                     }
                 }
 
-                k20 = 0;
+                kart_grup = 0;
 
                 for (int k9 = 0; k9 < dataGridView11.RowCount; k9++)
                 {
                     if (Convert.ToBoolean(dataGridView11[0, k9].Value) == true)
                     {
                         if (dataGridView11[1, k9].Value != null)
-                            k20 = Convert.ToInt64(dataGridView11[1, k9].Value);
+                            kart_grup = Convert.ToInt64(dataGridView11[1, k9].Value);
                     }
                 }
 
-                k12 = "";
+                k_bolum = "";
 
                 for (int k9 = 0; k9 < dataGridView12.RowCount; k9++)
                 {
                     if (Convert.ToBoolean(dataGridView12[0, k9].Value) == true)
                     {
                         if (dataGridView12[1, k9].Value != null)
-                            k12 = Convert.ToString(dataGridView12[1, k9].Value);
+                            k_bolum = Convert.ToString(dataGridView12[1, k9].Value);
                     }
                 }
 
-                k25 = 0;
+                k_kapi = 0;
 
                 // When a door is checked in dataGridView8, its entry and exit terminal/reader ids
                 // are read from kapi. The SQL then keeps only records from those two readers.
@@ -712,20 +712,20 @@ namespace EVVOLIN
                     {
                         if (dataGridView8[1, k9].Value != null)
                         {
-                            k25 = Convert.ToInt16(dataGridView8[1, k9].Value);
+                            k_kapi = Convert.ToInt16(dataGridView8[1, k9].Value);
 
 
                             using (SqlCeCommand cmd4 = new SqlCeCommand("SELECT giris_id,giris_rd,cikis_id,cikis_rd FROM kapi where kapi = @kapi  ", con))
                             {
-                                cmd4.Parameters.AddWithValue("@kapi", k25);
+                                cmd4.Parameters.AddWithValue("@kapi", k_kapi);
                                 SqlCeDataReader r4 = cmd4.ExecuteReader();
 
                                 while (r4.Read())
                                 {
-                                    k13 = Convert.ToInt16(r4[0].ToString());
-                                    k15 = Convert.ToInt16(r4[1].ToString());
-                                    k17 = Convert.ToInt16(r4[2].ToString());
-                                    k19 = Convert.ToInt16(r4[3].ToString());
+                                    k_girisid = Convert.ToInt16(r4[0].ToString());
+                                    k_girisrd = Convert.ToInt16(r4[1].ToString());
+                                    k_cikisid = Convert.ToInt16(r4[2].ToString());
+                                    k_cikisrd = Convert.ToInt16(r4[3].ToString());
                                 }
                                 r4.Dispose();
                             }
@@ -733,7 +733,7 @@ namespace EVVOLIN
                     }
                 }
 
-                // k24 is the number of defined doors. With 0 doors the door filter is skipped and
+                // kapi_say is the number of defined doors. With 0 doors the door filter is skipped and
                 // the direction comes from the reader's fonk text. Otherwise it comes from
                 // gir_cik.
                 using (SqlCeCommand cmd0 = new SqlCeCommand("SELECT count(kapi) FROM kapi ", con))
@@ -742,116 +742,116 @@ namespace EVVOLIN
 
                     while (r0.Read())
                     {
-                        k24 = Convert.ToInt16(r0[0].ToString());
+                        kapi_say = Convert.ToInt16(r0[0].ToString());
                     }
                     r0.Dispose();
                 }
 
 
-                k3 = 0; k4 = 0;
+                sayac = 0; sayac_top = 0;
 
-                k1 = Convert.ToDateTime("00:00");
-                k6 = 1;
+                cikis = Convert.ToDateTime("00:00");
+                beklenen = 1;
 
                 // The ordering by name, card and time is required for the pairing below. Records
                 // of one card must arrive together and in time order.
                 using (SqlCeCommand cmd5 = new SqlCeCommand(
                     "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik,r.fonk FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@k_id=0 or term_id=@k_id) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and (@kapi_say=0 or (r.gir_cik in (1,2) and (@k_kapi=0 or ((@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id)))))  and (r_termid=term_id and r_id=reader_id)  order by ad,soyad,kartno,tarih", con))
                 {
-                    cmd5.Parameters.AddWithValue("@kartno", k21);
+                    cmd5.Parameters.AddWithValue("@kartno", k_kartno);
                     cmd5.Parameters.AddWithValue("@tarih1", dt1);
                     cmd5.Parameters.AddWithValue("@tarih2", dt2);
-                    cmd5.Parameters.AddWithValue("@k_id", k10);
-                    cmd5.Parameters.AddWithValue("@k_bolum", k12);
-                    cmd5.Parameters.AddWithValue("@kart_grup", k20);
-                    cmd5.Parameters.AddWithValue("@k_kapi", k25);
-                    cmd5.Parameters.AddWithValue("@kapi_say", k24);
-                    cmd5.Parameters.AddWithValue("@k_girisid", k13);
-                    cmd5.Parameters.AddWithValue("@k_girisrd", k15);
-                    cmd5.Parameters.AddWithValue("@k_cikisid", k17);
-                    cmd5.Parameters.AddWithValue("@k_cikisrd", k19);
+                    cmd5.Parameters.AddWithValue("@k_id", k_id);
+                    cmd5.Parameters.AddWithValue("@k_bolum", k_bolum);
+                    cmd5.Parameters.AddWithValue("@kart_grup", kart_grup);
+                    cmd5.Parameters.AddWithValue("@k_kapi", k_kapi);
+                    cmd5.Parameters.AddWithValue("@kapi_say", kapi_say);
+                    cmd5.Parameters.AddWithValue("@k_girisid", k_girisid);
+                    cmd5.Parameters.AddWithValue("@k_girisrd", k_girisrd);
+                    cmd5.Parameters.AddWithValue("@k_cikisid", k_cikisid);
+                    cmd5.Parameters.AddWithValue("@k_cikisrd", k_cikisrd);
                     SqlCeDataReader r = cmd5.ExecuteReader();
 
                     while (r.Read())
                     {                        
-                        k22 = Convert.ToInt64(r[0].ToString());
-                        // k11 marks that the first row was seen, so k23 starts as the first card
+                        kartno = Convert.ToInt64(r[0].ToString());
+                        // ilk_kayit marks that the first row was seen, so onceki_kartno starts as the first card
                         // instead of 0.
-                        if (k11 == 0)
+                        if (ilk_kayit == 0)
                         {
-                            k11 = 1;
-                            k23 = k22;
+                            ilk_kayit = 1;
+                            onceki_kartno = kartno;
                         }
 
                         // On a new card the state resets to "expect entry". An entry left without
                         // a matching exit on the previous card is dropped.
-                        if (k23 != k22)
+                        if (onceki_kartno != kartno)
                         {
-                              k1 = Convert.ToDateTime("00:00");
-                            k6 = 1;
-                            k23 = k22;
+                              cikis = Convert.ToDateTime("00:00");
+                            beklenen = 1;
+                            onceki_kartno = kartno;
                         }
 
-                        // k7 is 1 for entry, 2 for exit and 0 for anything else. A 0 never matches
-                        // k6, so such records are ignored.
-                        if (k24 == 0)
+                        // yon is 1 for entry, 2 for exit and 0 for anything else. A 0 never matches
+                        // beklenen, so such records are ignored.
+                        if (kapi_say == 0)
                         {
                             if (Convert.ToString(r[9]) == "GIRIS")
-                                k7 = 1;
+                                yon = 1;
                             else
                                 if (Convert.ToString(r[9]) == "CIKIS")
-                                    k7 = 2;
+                                    yon = 2;
                                 else
-                                    k7 = 0;
+                                    yon = 0;
                         }
                         else
-                            k7 = Convert.ToInt16(r[8]);
+                            yon = Convert.ToInt16(r[8]);
 
                         
-                        // k6 is the expected direction. Only a record of the expected kind is
+                        // beklenen is the expected direction. Only a record of the expected kind is
                         // used. An extra entry while an exit is awaited is skipped, so the first
                         // entry is kept and pairs with the first exit after it.
-                        if (k6 == k7)
+                        if (beklenen == yon)
                         {
-                            if (k6 == 1)
+                            if (beklenen == 1)
                             {
-                                   k2 = Convert.ToDateTime(r[3]);
-                                k6 = 2;
+                                   giris = Convert.ToDateTime(r[3]);
+                                beklenen = 2;
                             }
                             else
-                                if (k6 == 2)
+                                if (beklenen == 2)
                             {
-                                   k1 = Convert.ToDateTime(r[3]);
-                                k6 = 1;
+                                   cikis = Convert.ToDateTime(r[3]);
+                                beklenen = 1;
 
                                 // Stay length as exit minus entry. For example, 08:15 to 17:45
                                 // gives 09:30:00, printed via the first 8 characters "09:30:00".
-                                dk = k1 - k2;
+                                dk = cikis - giris;
 
                                 listBox6.Items.Add(
                                     (r[1] + " " + r[2] + "                     ").Substring(0, 20) + " " +
-                                    k22.ToString(format_kart) + "  " +
+                                    kartno.ToString(format_kart) + "  " +
                                         (r[5] + "                     ").Substring(0, 20) + " " +
                                         r[3].ToString().Substring(0, 10) + "   " +
-                                    Convert.ToString(k2).Substring(11, 5) + "   " +
-                                        Convert.ToString(k1).Substring(11, 5) + "  " +
+                                    Convert.ToString(giris).Substring(11, 5) + "   " +
+                                        Convert.ToString(cikis).Substring(11, 5) + "  " +
                                     dk.ToString().Substring(0, 8));
 
-                                k3 += 1;
+                                sayac += 1;
                             }
                         }
 
-                        // Because this runs per row, k4 becomes nonzero as soon as one pair has
+                        // Because this runs per row, sayac_top becomes nonzero as soon as one pair has
                         // been printed. It stays 0 when no pair was found, which triggers the hint
                         // below.
-                        k4 += k3;
+                        sayac_top += sayac;
                     }
                     r.Dispose();
                 }
                 con.Close();
 
 
-                if (k4 == 0)
+                if (sayac_top == 0)
                 {
                     listBox6.Items.Clear();
                     listBox6.Items.Add("");

@@ -256,47 +256,47 @@ namespace EVVOLIN
             int k_kapi24 = 0;
             int k_kapi25 = 0;
             int k_kapi_say = 0;
-            string k_kapi = "00000";
+            string format_kart = "00000";
             switch (this.textBox152.Text)
             {
                case "1":
-                  k_kapi = "0";
+                  format_kart = "0";
                   break;
                case "2":
-                  k_kapi = "00";
+                  format_kart = "00";
                   break;
                case "3":
-                  k_kapi = "000";
+                  format_kart = "000";
                   break;
                case "4":
-                  k_kapi = "0000";
+                  format_kart = "0000";
                   break;
                case "5":
-                  k_kapi = "00000";
+                  format_kart = "00000";
                   break;
                case "6":
-                  k_kapi = "000000";
+                  format_kart = "000000";
                   break;
                case "7":
-                  k_kapi = "0000000";
+                  format_kart = "0000000";
                   break;
                case "8":
-                  k_kapi = "00000000";
+                  format_kart = "00000000";
                   break;
                case "9":
-                  k_kapi = "000000000";
+                  format_kart = "000000000";
                   break;
                case "10":
-                  k_kapi = "0000000000";
+                  format_kart = "0000000000";
                   break;
                case "11":
-                  k_kapi = "00000000000";
+                  format_kart = "00000000000";
                   break;
                case "12":
-                  k_kapi = "000000000000";
+                  format_kart = "000000000000";
                   break;
                case "13":
-                  k_kapi = "0000000000000";
+                  format_kart = "0000000000000";
                   break;
                default:
                   break;
@@ -517,7 +517,7 @@ namespace EVVOLIN
                   k_k_kartno = Convert.ToInt64(dr[0].ToString());
                   kartzaman = Convert.ToDateTime(dr[1]);
                   k_zaman1 = Convert.ToString(kartzaman).Substring(0, 19);
-                  listBox6.Items.Add(k_zaman1 + "  " + (dr[2] + " " + dr[3] + "                    ").Substring(0, 20) + " " + (Convert.ToString(dr[5]) + "                         ").Substring(0, 20) + " " + (k_k_kartno.ToString(k_kapi) + "              ").Substring(0, 14) + (Convert.ToString(dr[9]) + "               ").Substring(0, 15));
+                  listBox6.Items.Add(k_zaman1 + "  " + (dr[2] + " " + dr[3] + "                    ").Substring(0, 20) + " " + (Convert.ToString(dr[5]) + "                         ").Substring(0, 20) + " " + (k_k_kartno.ToString(format_kart) + "              ").Substring(0, 14) + (Convert.ToString(dr[9]) + "               ").Substring(0, 15));
                   sayac++;
 
                }
@@ -571,13 +571,13 @@ namespace EVVOLIN
          using (SqlCeConnection theConnection = new SqlCeConnection(conString))
          {
             theConnection.Open();
-            string k1 = this.textBox1.Text;
-            string k2 = this.textBox2.Text;
-            int k3 = 0;
+            string kullanici = this.textBox1.Text;
+            string sifre = this.textBox2.Text;
+            int bulundu = 0;
             using (SqlCeCommand cmd = new SqlCeCommand("SELECT sifre,sistemler FROM kullanici WHERE kullanici=@kullanici ", theConnection))
             {
-               cmd.Parameters.AddWithValue("@kullanici", k1);
-               cmd.Parameters.AddWithValue("@sifre", k2);
+               cmd.Parameters.AddWithValue("@kullanici", kullanici);
+               cmd.Parameters.AddWithValue("@sifre", sifre);
                SqlCeDataReader dr;
                dr = cmd.ExecuteReader();
                while (dr.Read())
@@ -585,8 +585,8 @@ namespace EVVOLIN
 
                   try
                   {
-                     k3 = 1;
-                     if (k2 != dr[0].ToString() || Convert.ToString(dr[1]).Substring(3, 1) != "1" && Convert.ToString(dr[1]).Substring(5, 1) != "1")
+                     bulundu = 1;
+                     if (sifre != dr[0].ToString() || Convert.ToString(dr[1]).Substring(3, 1) != "1" && Convert.ToString(dr[1]).Substring(5, 1) != "1")
                      {
                         this.textBox2.Text = "";
                         MessageBox.Show("KULLANICI-SIFRE HATASI...");
@@ -605,7 +605,7 @@ namespace EVVOLIN
                }
             }
             theConnection.Close();
-            if (k3 == 0)
+            if (bulundu == 0)
             {
                this.textBox2.Text = "";
                this.textBox1.Text = "";

@@ -63,7 +63,7 @@ namespace EVVOLIN
          							
 						toolStripProgressBar1.Value=0;
 						long e;
-						byte a,b,c,d,xor;
+						byte a,b,c,d,son;
 						// textBox103 and textBox107 must hold integers. Anything else ends the
 						// upload with a message, and the socket is closed at yok1.
 						long f;
@@ -88,7 +88,7 @@ namespace EVVOLIN
 					    b=Convert.ToByte(adres.Substring(2,2), 16);
 					    c=Convert.ToByte(adres.Substring(4,2), 16);
 					    d=Convert.ToByte(adres.Substring(6,2), 16);
-					    xor=Convert.ToByte(adres.Substring(8,2), 16);
+					    son=Convert.ToByte(adres.Substring(8,2), 16);
 					    
 					    
 				         // Bytes 0 and 1 are the frame header. The bulk upload sends 0x09 instead
@@ -100,7 +100,7 @@ namespace EVVOLIN
 				         ethtx511[3]= b;
 				         ethtx511[4]= c; 
 				         ethtx511[5]= d;
-				         ethtx511[6]= xor;
+				         ethtx511[6]= son;
 				         // The group byte comes from the first ticked row only. If no row is
 				         // ticked, byte 7 is 0.
 				         ethtx511[7]=0;
@@ -493,7 +493,7 @@ namespace EVVOLIN
          		catch
          		{}         		
 				long i1;
-				byte a,b,c,d,xor;
+				byte a,b,c,d,son;
 				long f;
 				toolStripProgressBar1.Value=0;
 				using (SqlCeConnection mysqlconnection = new SqlCeConnection(conString))
@@ -531,7 +531,7 @@ namespace EVVOLIN
 					b=Convert.ToByte(adres.Substring(2,2), 16);
 					c=Convert.ToByte(adres.Substring(4,2), 16);
 					d=Convert.ToByte(adres.Substring(6,2), 16);
-					xor=Convert.ToByte(adres.Substring(8,2), 16);
+					son=Convert.ToByte(adres.Substring(8,2), 16);
 					Int64 tur=Convert.ToInt64(myReader[5].ToString());
 					
 				     ethtx511[0]= 0x18;
@@ -547,7 +547,7 @@ namespace EVVOLIN
 				     ethtx511[3]= b;
 				     ethtx511[4]= c; 
 				     ethtx511[5]= d;
-				     ethtx511[6]= xor;
+				     ethtx511[6]= son;
 				     // kart_grup must be between 1 and 255, or Convert.ToByte throws and ends the
 				     // whole reader loop.
 				     ethtx511[7]= Convert.ToByte(myReader[5].ToString());  
