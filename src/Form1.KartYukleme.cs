@@ -518,8 +518,8 @@ namespace EVVOLIN
                     	listBox7.Items.Add(myReader[6].ToString()+" KART  yüklenmedi ...");
                     	continue;
                     }
-					// The card number is not reduced modulo 65536 here, unlike the single upload,
-					// so all five bytes can be non-zero. Numbers up to 0xFFFFFFFFFF fit in the 10
+					// The whole card number goes into the five bytes, as in the single upload, so
+					// all five can be non-zero. Numbers up to 0xFFFFFFFFFF fit in the 10
 					// hex digits.
 					f=Convert.ToInt64(myReader[6]);
 					String adres=String.Format("{0:x}",f);
