@@ -43,7 +43,7 @@ namespace EVVOLIN
                     try
                     {
                         tcpClient[nbag].Connect(terminalIp, 9747);
-                        tcpClient[nbag].ReceiveBufferSize = 516;
+                        tcpClient[nbag].ReceiveBufferSize = bytes.Length;
                     }
                     catch
                     {

@@ -49,7 +49,7 @@ namespace EVVOLIN
          				try
             			{
             				tcpClient[nbag].Connect(terminalIp,9747);
-         					tcpClient[nbag].ReceiveBufferSize=516;
+         					tcpClient[nbag].ReceiveBufferSize=bytes.Length;
             			}
 					    catch 
 				        {
@@ -448,7 +448,7 @@ namespace EVVOLIN
 				    	try
 				    	{
 	         				tcpClient[nbag].Connect(terminalIp,9747);
-         					tcpClient[nbag].ReceiveBufferSize=516;
+         					tcpClient[nbag].ReceiveBufferSize=bytes.Length;
          					listBox7.Items.Add("SEÇİLEN TERMİNAL IP "+terminalIp);
 				    	}
 				    	catch 

@@ -565,7 +565,7 @@ namespace EVVOLIN
                 try
                 {
                     tcpClient[nbag].Connect(terminalIp, 9747);
-                    tcpClient[nbag].ReceiveBufferSize = 516;
+                    tcpClient[nbag].ReceiveBufferSize = bytes.Length;
                 }
                 catch
                 {
@@ -675,7 +675,7 @@ namespace EVVOLIN
                 try
                 {
                     tcpClient[nbag].Connect(terminalIp, 9747);
-                    tcpClient[nbag].ReceiveBufferSize = 516;
+                    tcpClient[nbag].ReceiveBufferSize = bytes.Length;
                 }
                 catch
                 {
