@@ -2,13 +2,6 @@ namespace EVVOLIN
 {
     partial class Form1
     {
-        public Form1()
-        {
-            InitializeComponent();
-            directorym = System.IO.Path.GetDirectoryName(typeof(Form1).Assembly.Location) + System.IO.Path.DirectorySeparatorChar;
-            conString = "Data Source=" + directorym + "evvolin.db";
-        }
-
         private System.ComponentModel.IContainer components = null;
 
         protected override void Dispose(bool disposing)

@@ -24,6 +24,13 @@ namespace EVVOLIN
         string sak110, sak111, sak23, sak24, sak25, sak26, sak27, sak28, sak29, sak30, sak_kart_grup;
         DateTime sakt1 = DateTime.Today, sakt2 = DateTime.Today;
 
+        public Form1()
+        {
+            InitializeComponent();
+            directorym = Path.GetDirectoryName(typeof(Form1).Assembly.Location) + Path.DirectorySeparatorChar;
+            conString = "Data Source=" + directorym + "evvolin.db";
+        }
+
         /// <summary>
         /// Makes the empty database from evvolin.sql, which ships beside the program, when the file
         /// that conString names does not exist yet. An existing database is never touched.
